@@ -1,0 +1,40 @@
+using System;
+using System.Diagnostics;
+using System.Runtime.InteropServices;
+
+namespace ZalreVex.Utils
+{
+    public static class WindowHelper
+    {
+        [DllImport("USER32.DLL", CharSet = CharSet.Unicode)]
+        public static extern IntPtr FindWindow(string lpClassName, string lpWindowName);
+
+        [DllImport("USER32.DLL")]
+        public static extern bool SetForegroundWindow(IntPtr hWnd);
+
+        [DllImport("USER32.DLL")]
+        public static extern bool ShowWindowAsync(IntPtr hWnd, int nCmdShow);
+
+        public const int SW_SHOWNORMAL = 1;
+
+        public static void bringToFront(string title)
+        {
+            IntPtr handle = FindWindow(null, title);
+            if (handle == IntPtr.Zero)
+            {
+                //find other instances and kill them
+                foreach (Process p in Process.GetProcessesByName("ZalreVex"))
+                {
+                    if (Process.GetCurrentProcess().Id != p.Id)
+                        p.Kill();
+                }
+
+                System.Windows.Forms.Application.Restart();
+            }
+            else
+            {
+                SetForegroundWindow(handle);
+            }
+        }
+    }
+}
