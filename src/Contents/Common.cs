@@ -16,7 +16,8 @@ namespace ZalreVex.Contents
         static public string LOG_PATH = APP_PATH + @"\LOG\";
         static public string SOUND_PATH = APP_PATH + @"\Sounds\";
         static public string SQLITE_FILE = APP_PATH + @"\data.db";
-        static public string DOWNLOAD_PATH = "http://download.shopapp.example/";
+        static public string DOWNLOAD_PATH = Environment.GetEnvironmentVariable("ZALREVEX_DOWNLOAD_PATH") ?? "http://download.shopapp.example/";
+        static public string IP_PATH = Environment.GetEnvironmentVariable("ZALREVEX_IP_PATH") ?? "http://ipinfo.io/ip";
         static public string DEFAULT_IMAGE_PATH = "no image";
         /// <summary>
         /// Title text includes the running product version.
@@ -31,10 +32,10 @@ namespace ZalreVex.Contents
         /// Every API_* address below is built from this base when the class is first used, so
         /// changing API_PATH later does not update them.
         /// </summary>
-        static public string API_PATH = "https://api.shopapp.example";
-        static public string API_LOG_PATH = "https://log.shopapp.example/v1/";
+        static public string API_PATH = Environment.GetEnvironmentVariable("ZALREVEX_API_PATH") ?? "https://api.shopapp.example";
+        static public string API_LOG_PATH = Environment.GetEnvironmentVariable("ZALREVEX_API_LOG_PATH") ?? "https://log.shopapp.example/v1/";
         static public string API_LOG_KEY = "YOUR_LOG_API_KEY";
-        static public string SOCKET_PATH = "wss://stream.shopapp.example:443";
+        static public string SOCKET_PATH = Environment.GetEnvironmentVariable("ZALREVEX_SOCKET_PATH") ?? "wss://stream.shopapp.example:443";
         /// <summary>
         /// The shop id is appended to this prefix to form the STOMP subscription topic.
         /// </summary>

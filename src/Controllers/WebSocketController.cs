@@ -68,7 +68,7 @@ namespace ZalreVex.Controllers
             }
         }
 
-        private void FunctionRefreshEvent()
+        public void FunctionRefreshEvent()
         {
             if (refreshed != null)
             {

@@ -16,6 +16,20 @@ namespace ZalreVex.Utils
         public static extern bool ShowWindowAsync(IntPtr hWnd, int nCmdShow);
 
         public const int SW_SHOWNORMAL = 1;
+        public const int WM_NCHITTEST = 0x84;
+        public const int HTTRANSPARENT = -1;
+
+        /// <summary>
+        /// nCmdShow values of ShowWindow / ShowWindowAsync.
+        /// </summary>
+        public enum WIndow_Show
+        {
+            HIDE = 0,
+            NORMAL = 1,
+            MINIMIZED = 2,
+            MAXIMIZED = 3,
+            RESTORE = 9
+        }
 
         public static void bringToFront(string title)
         {

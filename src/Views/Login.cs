@@ -61,7 +61,6 @@ namespace ZalreVex.Views
 		private void ShopChanged(object sender, EventArgs e)
 		{
 			_main?.Close();
-			_main?.Dispose();
 			_main = null;
 
 			// Main is shown modally and disposed when the using block ends, so _main is only valid

@@ -29,6 +29,7 @@ using TableLayoutPanel = System.Windows.Forms.TableLayoutPanel;
 using ToolStripItem = System.Windows.Forms.ToolStripItem;
 using ToolStripItemClickedEventArgs = System.Windows.Forms.ToolStripItemClickedEventArgs;
 using ToolStripItemClickedEventHandler = System.Windows.Forms.ToolStripItemClickedEventHandler;
+using Orders = ZalreVex.Views.Menu.Orders;
 using log4net;
 using System.Timers;
 
@@ -135,6 +136,7 @@ namespace ZalreVex.Views
             this.btn_Holiday.Text = bool.Parse(Preference.GetShop("is_holiday")) ? "오늘은 휴무" : "오늘만 휴무하기";
 
             WebSocketController.Instance.ConnectedChanged += Instance_StatusChanged;
+            WebSocketController.Instance.Refreshed += Instance_Refreshed;
             WebSocketController.Instance.OrderChanged += Instance_OrderChanged;
             WebSocketController.Instance.Init();
 
@@ -479,7 +481,7 @@ namespace ZalreVex.Views
                 ["lon"] = 0,
                 ["country"] = "KR",
                 ["language"] = "ko",
-                ["ip"] = new WebClient().DownloadString("http://ipinfo.io/ip").Trim()
+                ["ip"] = new WebClient().DownloadString(Common.IP_PATH).Trim()
             };
         }
 

@@ -65,7 +65,7 @@ namespace ZalreVex.Views.Dialog {
         /// </summary>
         private void SelectShop_Load(object sender, EventArgs e) {
             // 지점 변경에서 넘어온 경우
-            if (FromParent is Shop) {
+            if (FromParent is Menu.Shop) {
                 lb_Title.Text = "가게목록";
                 lb_Info.Text = "현재 판매관리중인 가게가 보여지며, 여러개의 가게를 운영중이신 경우 \r\n아래 목록에서 가게를 전환하면서 사용하실 수 있습니다.";
                 btn_Complete.Text = "가게 전환";
@@ -122,7 +122,7 @@ namespace ZalreVex.Views.Dialog {
         private void lb_Close_Click(object sender, EventArgs e) {
             // From Shop this only cancels; from Login it asks, then ends the whole process with
             // exit code 0.
-            if (FromParent is Shop) {
+            if (FromParent is Menu.Shop) {
                 lb_Quit_Click(sender, e);
             } else if (FromParent is Login) {
                 DialogResult result = MetroMessageBox.Show(this, "라스트오더 프로그램을 종료하시겠습니까?", "알림", MessageBoxButtons.YesNo, MessageBoxIcon.Error);

@@ -1,4 +1,4 @@
-using ZalreVex.Contents.StoreV2.Shops;
+using static ZalreVex.Contents.StoreV2.Shops;
 using MetroFramework;
 using MetroFramework.Controls;
 using MetroFramework.Forms;

@@ -1,5 +1,5 @@
 using ZalreVex.Contents;
-using ZalreVex.Contents.StoreV2.Orders;
+using static ZalreVex.Contents.StoreV2.Orders;
 using ZalreVex.Utils;
 using ZalreVex.Views.Components.Public;
 using MetroFramework.Controls;

@@ -5,7 +5,6 @@ using ZalreVex.Contents.StoreV2;
 using ZalreVex.Utils;
 using Newtonsoft.Json;
 using System.Collections;
-using ZalreVex.Views.Components.Datas;
 using log4net;
 using System.Reflection;
 using System.Linq;

@@ -1,0 +1,15 @@
+#!/usr/bin/env bash
+# Starts the stand-in server (stubs/ApiServer) and the program against it, from the program's output folder.
+set -e
+cd "$(dirname "$0")"
+dotnet build ZalreVex.sln -v q -nologo
+PORT=${PORT:-5080}
+URL=http://127.0.0.1:$PORT
+export ZALREVEX_API_PATH=$URL ZALREVEX_API_LOG_PATH=$URL/v1/ ZALREVEX_SOCKET_PATH=ws://127.0.0.1:$PORT \
+       ZALREVEX_DOWNLOAD_PATH=$URL/ ZALREVEX_IP_PATH=$URL/ip MONO_IOMAP=all
+dotnet stubs/ApiServer/bin/Debug/net10.0/ApiServer.dll --urls $URL &
+server=$!
+trap 'kill $server' EXIT
+until curl -s $URL/status.json > /dev/null; do sleep 0.5; done
+cd src/bin/Debug/net48
+mono ZalreVex.exe
