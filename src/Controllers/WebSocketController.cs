@@ -199,6 +199,7 @@ namespace ZalreVex.Controllers
                 _webSocket.Close(reason);
 
                 Preference.RemoveReceived();
+                Notify.CloseForm();
             }
         }
 
