@@ -17,7 +17,6 @@ namespace ZalreVex.Views.Dialog {
             this.lb_Mobile = new System.Windows.Forms.Label();
             this.btn_Complete = new MetroFramework.Controls.MetroTile();
             this.panel1 = new System.Windows.Forms.Panel();
-            this.metroLabel5 = new MetroFramework.Controls.MetroLabel();
             this.lb_Close = new System.Windows.Forms.Label();
             this.panel1.SuspendLayout();
             this.SuspendLayout();
@@ -93,25 +92,11 @@ namespace ZalreVex.Views.Dialog {
             // 
             this.panel1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(242)))), ((int)(((byte)(242)))), ((int)(((byte)(242)))));
             this.panel1.Controls.Add(this.lb_Close);
-            this.panel1.Controls.Add(this.metroLabel5);
             this.panel1.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.panel1.Location = new System.Drawing.Point(0, 430);
             this.panel1.Name = "panel1";
             this.panel1.Size = new System.Drawing.Size(640, 50);
             this.panel1.TabIndex = 43;
-            // 
-            // metroLabel5
-            // 
-            this.metroLabel5.BackColor = System.Drawing.Color.Transparent;
-            this.metroLabel5.Dock = System.Windows.Forms.DockStyle.Left;
-            this.metroLabel5.FontSize = MetroFramework.MetroLabelSize.Small;
-            this.metroLabel5.Location = new System.Drawing.Point(0, 0);
-            this.metroLabel5.Name = "metroLabel5";
-            this.metroLabel5.Size = new System.Drawing.Size(127, 50);
-            this.metroLabel5.TabIndex = 25;
-            this.metroLabel5.Text = "© TORTERO Corp.";
-            this.metroLabel5.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.metroLabel5.UseCustomBackColor = true;
             // 
             // lb_Close
             // 
@@ -159,7 +144,6 @@ namespace ZalreVex.Views.Dialog {
         private System.Windows.Forms.Label lb_Mobile;
         private MetroFramework.Controls.MetroTile btn_Complete;
         private System.Windows.Forms.Panel panel1;
-        private MetroFramework.Controls.MetroLabel metroLabel5;
         private System.Windows.Forms.Label lb_Close;
     }
 }
