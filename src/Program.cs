@@ -25,6 +25,11 @@ namespace ZalreVex
 
             ConfigureLog();
 
+            // Mono reads a PictureBox.LoadAsync download only when the UI thread is free, and
+            // allows two connections a host: a list's thumbnails would hold both while the UI
+            // thread waits on its next request.
+            System.Net.ServicePointManager.DefaultConnectionLimit = 20;
+
             VersionController version = VersionController.Instance;
             version.UpdateCheckXP();
             version.RemoveNWJS();

@@ -93,7 +93,9 @@ CREATE TABLE IF NOT EXISTS logs (id INTEGER PRIMARY KEY AUTOINCREMENT, body TEXT
                 using (var command = Command(sql, values))
                 using (var reader = command.ExecuteReader())
                 {
-                    var dt = new DataTable();
+                    // Mono's provider marks the first column of a composite key (cart: id,
+                    // sell_end_at) as unique, so Load would reject the same item with two end times.
+                    var dt = new DataSet { EnforceConstraints = false }.Tables.Add();
                     dt.Load(reader);
                     return dt;
                 }

@@ -15,7 +15,7 @@ namespace ZalreVex.Tests
 {
     /// <summary>
     /// Starts the stand-in server (stubs/ApiServer) on a free port of 127.0.0.1 and points the
-    /// program's settings at it before anything touches Common; starts each test from an empty store.
+    /// program's settings at it before anything touches Common.
     /// </summary>
     public class AppFixture : IDisposable
     {
@@ -35,6 +35,14 @@ namespace ZalreVex.Tests
             Environment.SetEnvironmentVariable("ZALREVEX_SOCKET_PATH", "ws://127.0.0.1:" + port);
             Environment.SetEnvironmentVariable("ZALREVEX_DOWNLOAD_PATH", Url + "/");
             Environment.SetEnvironmentVariable("ZALREVEX_IP_PATH", Url + "/ip");
+            // Without a sound device Mono's SoundPlayer never ends a sound (each spins a thread):
+            // ALSA's null device takes the notification sounds instead.
+            string alsa = Path.Combine(Path.GetTempPath(), "zalrevex-null-alsa.conf");
+            File.WriteAllText(alsa, "pcm.!default { type null }\n");
+            Environment.SetEnvironmentVariable("ALSA_CONFIG_PATH", alsa);
+
+            // As Program.Main does: thumbnails loading on Mono must not take every connection.
+            ServicePointManager.DefaultConnectionLimit = 20;
 
             string root = AppDomain.CurrentDomain.BaseDirectory;
             while (!Directory.Exists(Path.Combine(root, "stubs")))

@@ -29,6 +29,11 @@ namespace ZalreVex.Tests
             Exception error = null;
             var thread = new Thread(() =>
             {
+                // Mono posts every WinForms SynchronizationContext callback (e.g. a PictureBox's
+                // download) through one control made on the first UI thread: move it to this one.
+                var marshal = new Control();
+                marshal.CreateControl();
+                typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.Static | BindingFlags.NonPublic)?.SetValue(null, marshal);
                 var timer = new System.Windows.Forms.Timer { Interval = 200 };
                 timer.Tick += (s, e) => Poll(ref error);
                 timer.Start();
@@ -50,7 +55,12 @@ namespace ZalreVex.Tests
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
             if (!thread.Join(seconds * 1000))
+            {
+                // Leave no modal loop or form behind for the next test.
+                thread.Abort();
+                thread.Join(5000);
                 throw new TimeoutException("UI did not finish; messages: " + string.Join(" | ", Messages));
+            }
             if (error != null)
                 throw new Exception("UI failed; messages: " + string.Join(" | ", Messages), error);
         }
@@ -65,7 +75,9 @@ namespace ZalreVex.Tests
                 {
                     seen.Add(form);
                     Messages.Add(Field<string>(form, "msgbox_text"));
-                    form.DialogResult = form.Controls.OfType<Button>().Any(b => b.DialogResult == DialogResult.Yes) ? DialogResult.Yes : DialogResult.OK;
+                    // Mono's box gives its Yes button no DialogResult: ask the box what it shows.
+                    var buttons = Field<MessageBoxButtons>(form, "msgbox_buttons");
+                    form.DialogResult = buttons == MessageBoxButtons.YesNo || buttons == MessageBoxButtons.YesNoCancel ? DialogResult.Yes : DialogResult.OK;
                     continue;
                 }
                 int i = handlers.FindIndex(h => h.Key.IsInstanceOfType(form));
