@@ -48,7 +48,8 @@ namespace ZalreVex.Tests
                 finally
                 {
                     timer.Stop();
-                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    // Only this thread's forms: the working overlay and the reminder live on threads of their own.
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired).ToList())
                         f.Dispose();
                 }
             });

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using ZalreVex.Contents;
 using ZalreVex.Controllers;
 using ZalreVex.Utils;
+using ZalreVex.Views.Popups;
 
 namespace ZalreVex.Views.Independent
 {
@@ -54,7 +55,7 @@ namespace ZalreVex.Views.Independent
                 {
                     return;
                 }
-                _thread = new Thread(() => Application.Run(new Notify()));
+                _thread = new Thread(() => Progress.Run(new Notify()));
                 _thread.SetApartmentState(ApartmentState.STA);
                 _thread.IsBackground = true;
                 _thread.Start();

@@ -45,10 +45,25 @@ namespace ZalreVex.Views.Popups
                 {
                     return;
                 }
-                _thread = new Thread(() => Application.Run(new Progress(bounds)));
+                _thread = new Thread(() => Run(new Progress(bounds)));
                 _thread.SetApartmentState(ApartmentState.STA);
                 _thread.IsBackground = true;
                 _thread.Start();
+            }
+        }
+
+        /// <summary>
+        /// Shows the form without activating it and runs its thread's messages until it is disposed.
+        /// Application.Run(form) would activate it, moving the focus off the owner's thread; under
+        /// Mono that cross-thread focus change corrupts memory and the program crashes.
+        /// </summary>
+        internal static void Run(Form form)
+        {
+            form.Show();
+            while (!form.IsDisposed)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
             }
         }
 
