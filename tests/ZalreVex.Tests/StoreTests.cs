@@ -42,9 +42,16 @@ namespace ZalreVex.Tests
             for (int i = 1; i <= 11; i++)
                 Create(tag + " " + i, i, null);
             string help = null;
+            bool loading = true, overlay = false;
             var ui = new Ui()
                 .On<ModifyStoreItem>(f => { Ui.Field<Control>(f, "tb_OriginalPrice").Text = "1500"; Ui.Click(f, "btn_OK"); })
                 .On<Helps>(f => { help = f.Text; Ui.Click(f, "btn_OK"); });
+            // The working overlay lives on a thread of its own while the page's thread waits for the list.
+            new System.Threading.Thread(() =>
+            {
+                while (loading)
+                    overlay |= Overlays() > 0;
+            }) { IsBackground = true }.Start();
 
             ui.Run(() =>
             {
@@ -77,8 +84,24 @@ namespace ZalreVex.Tests
                 Ui.Click(store, "btn_Help");
             });
 
+            loading = false;
+            Assert.True(overlay);
+            AppFixture.WaitFor(() => Overlays() == 0, 2);
             Assert.Equal("상품관리 도움말", help);
             Assert.Equal(new[] { "2건의 상품을 정말 판매중지 처리 하시겠습니까?", "종료시 상품이 삭제됩니다.\r\n2건의 상품을 정말 종료 하시겠습니까? " }, ui.Messages);
+        }
+
+        private static int Overlays()
+        {
+            try
+            {
+                return Application.OpenForms.OfType<Progress>().Count();
+            }
+            catch (InvalidOperationException)
+            {
+                // The list changed while it was read.
+                return 0;
+            }
         }
 
         [Fact]
