@@ -82,9 +82,10 @@ namespace ZalreVex.Views
 
 		private void Main_Closed(object sender, EventArgs e)
 		{
-			_main?.Dispose();
 			_main = null;
-			this.Close();
+			// Posted, so Main finishes closing first. Its modal loop disabled this form, and Mono
+			// ignores Close on a disabled form. The block that showed Main disposes it.
+			this.BeginInvoke(new MethodInvoker(() => { this.Enabled = true; this.Close(); }));
 		}
 
 		private void Login_FormClosing(object sender, FormClosingEventArgs e)
