@@ -7,6 +7,11 @@ PORT=${PORT:-5080}
 URL=http://127.0.0.1:$PORT
 export ZALREVEX_API_PATH=$URL ZALREVEX_API_LOG_PATH=$URL/v1/ ZALREVEX_SOCKET_PATH=ws://127.0.0.1:$PORT \
        ZALREVEX_DOWNLOAD_PATH=$URL/ ZALREVEX_IP_PATH=$URL/ip MONO_IOMAP=all
+# With no sound card Mono's SoundPlayer never ends a sound (each spins a thread): ALSA's null device takes them.
+if ! grep -qs '^ *[0-9]' /proc/asound/cards; then
+    printf 'pcm.!default { type null }\n' > "${TMPDIR:-/tmp}/zalrevex-null-alsa.conf"
+    export ALSA_CONFIG_PATH="${TMPDIR:-/tmp}/zalrevex-null-alsa.conf"
+fi
 dotnet stubs/ApiServer/bin/Debug/net10.0/ApiServer.dll --urls $URL &
 server=$!
 trap 'kill $server' EXIT
