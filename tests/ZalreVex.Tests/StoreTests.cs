@@ -46,7 +46,7 @@ namespace ZalreVex.Tests
             var ui = new Ui()
                 .On<ModifyStoreItem>(f => { Ui.Field<Control>(f, "tb_OriginalPrice").Text = "1500"; Ui.Click(f, "btn_OK"); })
                 .On<Helps>(f => { help = f.Text; Ui.Click(f, "btn_OK"); });
-            // The working overlay lives on a thread of its own while the page's thread waits for the list.
+            // Looks for the working overlay from another thread while the page's thread waits for the list.
             new System.Threading.Thread(() =>
             {
                 while (loading)

@@ -48,8 +48,7 @@ namespace ZalreVex.Tests
                 finally
                 {
                     timer.Stop();
-                    // Only this thread's forms: the working overlay and the reminder live on threads of their own.
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired).ToList())
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                         f.Dispose();
                 }
             });

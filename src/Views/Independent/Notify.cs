@@ -2,27 +2,23 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using ZalreVex.Contents;
 using ZalreVex.Controllers;
 using ZalreVex.Utils;
-using ZalreVex.Views.Popups;
 
 namespace ZalreVex.Views.Independent
 {
     /// <summary>
     /// 신규 주문 알림창 at the bottom right of the primary screen, listing the received orders and
     /// repeating the sound every notify_interval seconds ("0": no repeat). Called from the socket
-    /// thread, so it runs on its own UI thread; neither call waits for it. A click brings Main to
-    /// the front, shows its Orders page and closes the window. Disposed rather than closed, as
-    /// Progress is.
+    /// thread: both calls are handed, in order, to the thread of the program's first window (Login,
+    /// which lives as long as the program) and neither waits; under Mono a window on a UI thread of
+    /// its own crashes the program now and then. A click brings Main to the front, shows its Orders
+    /// page and closes the window. Disposed rather than closed, as Progress is.
     /// </summary>
     public class Notify : Form
     {
-        private static readonly object _sync = new object();
-        // Thread of the wanted form, null once closed; a form on any other thread closes itself.
-        private static Thread _thread;
         private static Notify _notify;
 
         private readonly Label lb_List;
@@ -47,44 +43,42 @@ namespace ZalreVex.Views.Independent
 
         public static void ShowSplashScreen()
         {
-            lock (_sync)
+            OnFirstThread(() =>
             {
-                // A shown window re-reads the list; one still starting reads it when shown.
-                _notify?.BeginInvoke(new MethodInvoker(_notify.SetList));
-                if (_thread != null)
+                if (_notify == null)
                 {
-                    return;
+                    _notify = new Notify();
+                    _notify.Show();
                 }
-                _thread = new Thread(() => Progress.Run(new Notify()));
-                _thread.SetApartmentState(ApartmentState.STA);
-                _thread.IsBackground = true;
-                _thread.Start();
-            }
+                _notify.SetList();
+            });
         }
 
         public static void CloseForm()
         {
-            lock (_sync)
+            OnFirstThread(() =>
             {
-                _notify?.BeginInvoke(new MethodInvoker(_notify.Dispose));
+                _notify?.Dispose();
                 _notify = null;
-                _thread = null;
-            }
+            });
         }
 
-        protected override void OnShown(EventArgs e)
+        private static void OnFirstThread(Action action)
         {
-            base.OnShown(e);
-            lock (_sync)
+            FormCollection forms = Application.OpenForms;
+            Form first = forms.Count > 0 ? forms[0] : null;
+            if (first == null)
             {
-                if (_thread != Thread.CurrentThread)
-                {
-                    BeginInvoke(new MethodInvoker(Dispose));
-                    return;
-                }
-                _notify = this;
+                return;
             }
-            SetList();
+            if (first.InvokeRequired)
+            {
+                first.BeginInvoke(action);
+            }
+            else
+            {
+                action();
+            }
         }
 
         private void SetList()

@@ -1,22 +1,20 @@
 using System;
 using System.Drawing;
-using System.Threading;
 using System.Windows.Forms;
 
 namespace ZalreVex.Views.Popups
 {
     /// <summary>
-    /// 처리중 표시. Runs on its own UI thread, so it keeps painting while the caller's thread is
-    /// blocked in an HTTP call. Calls need not be balanced: a second Show while one is up does
-    /// nothing, and Close with nothing shown does nothing. Neither call waits for the other thread.
-    /// The form is disposed rather than closed: Mono ignores a close request while another form
-    /// (Main, shown with ShowDialog) is the active modal one.
+    /// 처리중 표시 over the owner, shown before a blocking HTTP call and closed after it. It lives on
+    /// the owner's thread and is painted when shown; Mono puts it on the screen only once that
+    /// thread's messages run again. A form on a UI thread of its own would keep painting, but under
+    /// Mono it crashes the program now and then (its X11 driver shares its state between threads).
+    /// Calls need not be balanced: a second Show while one is up does nothing, and Close with
+    /// nothing shown does nothing. The form is disposed rather than closed: Mono ignores a close
+    /// request while another form (Main, shown with ShowDialog) is the active modal one.
     /// </summary>
     public class Progress : Form
     {
-        private static readonly object _sync = new object();
-        // Thread of the wanted form, null once closed; a form on any other thread closes itself.
-        private static Thread _thread;
         private static Progress _progress;
 
         private Progress(Rectangle owner)
@@ -36,59 +34,36 @@ namespace ZalreVex.Views.Popups
 
         public static void ShowSplashScreen(Control owner)
         {
-            // The owner is read on its own thread, before the splash thread starts.
-            Rectangle bounds = owner == null ? Screen.PrimaryScreen.WorkingArea
-                : owner.InvokeRequired ? (Rectangle)owner.Invoke(new Func<Rectangle>(() => owner.Bounds)) : owner.Bounds;
-            lock (_sync)
+            if (owner != null && owner.InvokeRequired)
             {
-                if (_thread != null)
-                {
-                    return;
-                }
-                _thread = new Thread(() => Run(new Progress(bounds)));
-                _thread.SetApartmentState(ApartmentState.STA);
-                _thread.IsBackground = true;
-                _thread.Start();
+                owner.Invoke(new Action<Control>(ShowSplashScreen), owner);
+                return;
             }
-        }
-
-        /// <summary>
-        /// Shows the form without activating it and runs its thread's messages until it is disposed.
-        /// Application.Run(form) would activate it, moving the focus off the owner's thread; under
-        /// Mono that cross-thread focus change corrupts memory and the program crashes.
-        /// </summary>
-        internal static void Run(Form form)
-        {
-            form.Show();
-            while (!form.IsDisposed)
+            if (_progress != null)
             {
-                Application.DoEvents();
-                Thread.Sleep(20);
+                return;
             }
+            _progress = new Progress(owner == null ? Screen.PrimaryScreen.WorkingArea : owner.Bounds);
+            _progress.Show();
+            _progress.Refresh();
         }
 
         public static void CloseForm()
         {
-            lock (_sync)
+            Progress progress = _progress;
+            _progress = null;
+            if (progress == null)
             {
-                _progress?.BeginInvoke(new MethodInvoker(_progress.Dispose));
-                _progress = null;
-                _thread = null;
+                return;
             }
-        }
-
-        protected override void OnShown(EventArgs e)
-        {
-            base.OnShown(e);
-            lock (_sync)
+            if (progress.InvokeRequired)
             {
-                if (_thread == Thread.CurrentThread)
-                {
-                    _progress = this;
-                    return;
-                }
+                progress.Invoke(new MethodInvoker(progress.Dispose));
             }
-            BeginInvoke(new MethodInvoker(Dispose));
+            else
+            {
+                progress.Dispose();
+            }
         }
     }
 }
