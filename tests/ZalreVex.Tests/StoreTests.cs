@@ -117,10 +117,7 @@ namespace ZalreVex.Tests
             {
                 var store = new Store();
                 store.Show();
-                Ui.Click(store, "btn_Regist");
-                var regist = Ui.Field<Control>(store, "pnl_Main").Controls.OfType<Store_Regist>().Single();
-                Ui.Click(regist, "btn_Direct");
-                var direct = Ui.Field<Control>(regist, "pnl_Regist").Controls.OfType<Store_Regist_Direct>().Single();
+                var direct = Way<Store_Regist_Direct>(Regist(store), "btn_Direct");
                 Ui.Field<MetroCheckBoxComboBox>(direct, "cb_Category").CheckBoxItems["도시락"].Checked = true;
                 Ui.Field<Control>(direct, "tb_Name").Text = name;
                 Ui.Field<Control>(direct, "tb_OriginalPrice").Text = "5000";
@@ -173,22 +170,18 @@ namespace ZalreVex.Tests
             {
                 var store = new Store();
                 store.Show();
-                Ui.Click(store, "btn_Regist");
-                var regist = Ui.Field<Control>(store, "pnl_Main").Controls.OfType<Store_Regist>().Single();
-                Ui.Click(regist, "btn_Barcode");
-                var barcode = Ui.Field<Control>(regist, "pnl_Regist").Controls.OfType<Store_Regist_Barcode>().Single();
+                var regist = Regist(store);
+                var barcode = Way<Store_Regist_Barcode>(regist, "btn_Barcode");
                 Scan(barcode, priceTag);
 
-                Ui.Click(regist, "btn_Search");
-                var search = Ui.Field<Control>(regist, "pnl_Regist").Controls.OfType<Store_Regist_Search>().Single();
+                var search = Way<Store_Regist_Search>(regist, "btn_Search");
                 Ui.Field<Control>(search, "tb_Name").Text = "요구르트";
                 Ui.Click(search, "btn_SearchName");
                 Ui.Pump(300);
                 Press(Ui.Field<Control>(search, "pnl_List_Regist_Name").Controls.OfType<Item_Store>().Single(), "btn_Cart");
                 Assert.Equal("담은 상품 총 2개", Ui.Field<Control>(search, "lb_TotalCount").Text);
 
-                Ui.Click(search, "btn_Packaged");
-                var cart = Ui.Field<Control>(regist, "pnl_Regist").Controls.OfType<Store_Regist_CartList>().Single();
+                var cart = Way<Store_Regist_CartList>(regist, "btn_Packaged", search);
                 Assert.True(cart.Visible);
                 Assert.Equal(2, Ui.Field<Control>(cart, "pnl_List").Controls.OfType<Item_Store>().Count());
                 Ui.Click(cart, "btn_StartSale");
@@ -362,6 +355,20 @@ namespace ZalreVex.Tests
         private static IEnumerable<string> Names(Store store) => Rows(store).Select(r => Ui.Field<Control>(r, "lb_Name").Text);
 
         private static List<Item_Option> Options(Store_Regist_Direct direct) => Ui.Field<Control>(direct, "flp_OptionList").Controls.OfType<Item_Option>().ToList();
+
+        /// <summary>The Store page's 상품등록 panel, opened by its button.</summary>
+        private static Store_Regist Regist(Store store)
+        {
+            Ui.Click(store, "btn_Regist");
+            return Ui.Field<Control>(store, "pnl_Main").Controls.OfType<Store_Regist>().Single();
+        }
+
+        /// <summary>Clicks the button (on the panel, or on the page given) and returns the page it opens in the panel.</summary>
+        private static T Way<T>(Store_Regist regist, string button, Form page = null) where T : Control
+        {
+            Ui.Click(page ?? regist, button);
+            return Ui.Field<Control>(regist, "pnl_Regist").Controls.OfType<T>().Single();
+        }
 
         private static void Press(Control control, string button) => Ui.Field<Button>(control, button).PerformClick();
 

@@ -34,36 +34,18 @@ namespace ZalreVex.Views.Popups
 
         public static void ShowSplashScreen(Control owner)
         {
-            if (owner != null && owner.InvokeRequired)
+            if (_progress == null)
             {
-                owner.Invoke(new Action<Control>(ShowSplashScreen), owner);
-                return;
+                _progress = new Progress(owner == null ? Screen.PrimaryScreen.WorkingArea : owner.Bounds);
+                _progress.Show();
+                _progress.Refresh();
             }
-            if (_progress != null)
-            {
-                return;
-            }
-            _progress = new Progress(owner == null ? Screen.PrimaryScreen.WorkingArea : owner.Bounds);
-            _progress.Show();
-            _progress.Refresh();
         }
 
         public static void CloseForm()
         {
-            Progress progress = _progress;
+            _progress?.Dispose();
             _progress = null;
-            if (progress == null)
-            {
-                return;
-            }
-            if (progress.InvokeRequired)
-            {
-                progress.Invoke(new MethodInvoker(progress.Dispose));
-            }
-            else
-            {
-                progress.Dispose();
-            }
         }
     }
 }
