@@ -144,8 +144,7 @@ namespace ZalreVex.Views
 					}
 				}
 
-				VisibleVerify(false);
-				this.Show();
+				Main_Logouted(this, EventArgs.Empty);
 			}
 		}
 
@@ -304,7 +303,7 @@ namespace ZalreVex.Views
 
 							if (agreementForm.ShowDialog() == DialogResult.Cancel)
 							{
-								this.Show();
+								Main_Logouted(this, EventArgs.Empty);
 								return;
 							}
 						}
@@ -312,7 +311,7 @@ namespace ZalreVex.Views
 				}
 				else
 				{
-					this.Show();
+					Main_Logouted(this, EventArgs.Empty);
 					return;
 				}
 
@@ -325,7 +324,7 @@ namespace ZalreVex.Views
 					var result = selector.ShowDialog();
 					if (result == DialogResult.Cancel)
 					{
-						this.Show();
+						Main_Logouted(this, EventArgs.Empty);
 						return;
 					}
 					// An empty shop id after selection leads to the password change and shop
@@ -342,7 +341,7 @@ namespace ZalreVex.Views
 						var result = changePassword.ShowDialog();
 						if (result == DialogResult.Cancel)
 						{
-							this.Show();
+							Main_Logouted(this, EventArgs.Empty);
 							return;
 						}
 					}
@@ -354,7 +353,7 @@ namespace ZalreVex.Views
 						var result = changeshops.ShowDialog();
 						if (result == DialogResult.Cancel)
 						{
-							this.Show();
+							Main_Logouted(this, EventArgs.Empty);
 							return;
 						}
 					}

@@ -57,6 +57,33 @@ namespace ZalreVex.Tests
         /// S1011 sends the typed account through AuthMobile (Cancel returns to the login screen);
         /// a mobile no member owns needs a name, then the typed password is set and Main opens.
         /// </summary>
+        /// <summary>처음으로 (로그아웃) in the start-up shop dialog logs out: the next start shows the login screen.</summary>
+        [Fact]
+        public void LoggingOutFromTheStartUpShopDialogShowsTheLoginScreen()
+        {
+            LogInOwner();
+            Preference.ClearShop();
+            int dialogs = 0;
+            var ui = new Ui()
+                .On<SelectShop>(s => { dialogs++; Later(s, () => Ui.Click(s, "lb_Quit")); })
+                .On<SelectShop>(s => { dialogs++; Preference.ClearProfile(); Later(s, () => Ui.Click(s, "lb_Quit")); });
+
+            ui.Run(() =>
+            {
+                for (int start = 0; start < 2; start++)
+                {
+                    var login = new Login();
+                    login.Show();
+                    Ui.Pump(500);
+                    Assert.True(login.Visible);
+                    login.Dispose();
+                }
+            });
+
+            Assert.Equal(1, dialogs);
+            Assert.True(string.IsNullOrEmpty(Preference.GetProfile("access_token")));
+        }
+
         [Fact]
         public void AnAccountAwaitingInitIsCompletedByMobileAuthenticationThenMainOpens()
         {
@@ -179,7 +206,8 @@ namespace ZalreVex.Tests
 
         /// <summary>
         /// A shop whose profile was never checked: agreements, then ChangePassword and ChangeShops;
-        /// Cancel in either returns to the login screen, completing both opens Main.
+        /// declining the terms or Cancel in either returns to the login screen with nothing stored,
+        /// completing them all opens Main.
         /// </summary>
         [Fact]
         public void AFirstLoginGoesThroughChangePasswordAndChangeShops()
@@ -192,6 +220,7 @@ namespace ZalreVex.Tests
                 Later(p, () => Ui.Click(p, "btn_Complete"));
             };
             var ui = new Ui()
+                .On<Agreement>(a => Later(a, () => Ui.Click(a, "lb_Close")))
                 .On<Agreement>(a =>
                 {
                     Ui.Field<CheckBox>(a, "cb_All").Checked = true;
@@ -211,10 +240,11 @@ namespace ZalreVex.Tests
             ui.Run(() =>
             {
                 var login = ShowLogin();
-                for (int i = 0; i < 3; i++)
+                for (int i = 0; i < 4; i++)
                 {
                     SignIn(login, "newbie", "newbie1234");
                     Assert.True(login.Visible);
+                    Assert.Null(Preference.GetProfile("access_token") ?? Preference.GetShop("id"));
                 }
             });
 

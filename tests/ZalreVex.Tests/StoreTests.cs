@@ -77,6 +77,8 @@ namespace ZalreVex.Tests
                 Rows(store)[0].Checked = Rows(store)[1].Checked = true;
                 Ui.Click(store, "btn_Sale_Inactivate");
                 Assert.Equal("W", (string)Item(first.ItemId)["item_status"]);
+                // 전체선택 on one list leaves the next list's first press ticking every item.
+                Ui.Click(store, "btn_Sale_SelectAll");
                 Ui.Click(store, "btn_Inactivate");
                 Ui.Click(store, "btn_Sale_SelectAll");
                 Ui.Click(store, "btn_Sale_End");

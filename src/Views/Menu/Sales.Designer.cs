@@ -169,7 +169,8 @@ namespace ZalreVex.Views.Menu
                                     {
                                         Date = item.created_at,
                                         PriceCount = string.Format("총 {0:#,0}원 ({1} 주문)", item.total_price, item.count),
-                                        Status = "complete"
+                                        Status = "complete",
+                                        SelectedType = cb_Confirm.SelectedValue.ToString()
                                     };
 
                                     pnl_Complete.Controls.Add(ctrl);

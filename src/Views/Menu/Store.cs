@@ -454,9 +454,7 @@ namespace ZalreVex.Views.Menu
         /// </summary>
         private void btn_Sale_SelectAll_Click(object sender, EventArgs e)
         {
-            // The flag flips on every press and is not reset when the list reloads. A press can
-            // therefore uncheck everything even if nothing is checked.
-            isAllCheck = !isAllCheck;
+            isAllCheck = !pnl_List.Controls.OfType<Item_Store>().All(item => item.Checked);
             foreach (var item in pnl_List.Controls.OfType<Item_Store>())
             {
                 item.Checked = isAllCheck;

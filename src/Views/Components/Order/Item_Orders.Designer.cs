@@ -72,6 +72,7 @@ namespace ZalreVex.Views.Components.Order
             this.lb_ApproveMessage3.Text = "내에 주문처리를 해주시기 바랍니다.";
             this.lb_ApproveMessage3.UseCustomBackColor = true;
             this.lb_ApproveMessage3.UseCustomForeColor = true;
+            this.lb_ApproveMessage3.Visible = false;
             // 
             // lb_ApproveMessage2
             // 
@@ -87,6 +88,7 @@ namespace ZalreVex.Views.Components.Order
             this.lb_ApproveMessage2.Text = "00:00";
             this.lb_ApproveMessage2.UseCustomBackColor = true;
             this.lb_ApproveMessage2.UseCustomForeColor = true;
+            this.lb_ApproveMessage2.Visible = false;
             // 
             // btn_OrderConfirm
             // 

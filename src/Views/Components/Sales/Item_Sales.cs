@@ -48,8 +48,7 @@ namespace ZalreVex.Views.Components.Sales
             }
         }
         /// <summary>
-        /// "" 주문일 기준, "confirm_" 구매확정일 기준. The complete tab never sets it; null then
-        /// gives the same "" prefix.
+        /// "" 주문일 기준, "confirm_" 구매확정일 기준.
         /// </summary>
         public string SelectedType { get; set; }
         #endregion
