@@ -28,6 +28,7 @@ static class Shop
         Seed = JsonNode.Parse(Resolve(File.ReadAllText(file))).AsObject();
         var orders = Arr("orders").Select(n => n.DeepClone().AsObject()).ToList();
         Seed["orders"] = new JsonArray();
+        foreach (var it in All("items")) it["created_at"] = T(Now);
         _seeding = true;
         foreach (var o in orders)
         {
@@ -332,7 +333,7 @@ static class Shop
         ["original_price"] = 0, ["price"] = 0, ["min_sell"] = 1, ["max_sell"] = 0, ["qty"] = 0, ["goods_type"] = goodsType,
         ["item_status"] = "S", ["buy_end_at"] = null, ["sell_end_at"] = null, ["plucode"] = null, ["tags"] = new JsonArray(),
         ["images"] = new JsonArray(), ["option_groups"] = new JsonArray(), ["is_options"] = false, ["is_options_editable"] = true,
-        ["options"] = new JsonArray(), ["is_extras"] = false, ["option_extras"] = new JsonArray(), ["deleted_at"] = null,
+        ["options"] = new JsonArray(), ["is_extras"] = false, ["option_extras"] = new JsonArray(), ["deleted_at"] = null, ["created_at"] = T(Now),
     };
 
     public static JsonNode ItemCreate(Req r)
@@ -663,13 +664,18 @@ static class Shop
         }).Where(x => InRange(x.Day, after, before)).ToList();
     }
 
+    /// <summary>An order's items counted in sales (accepted ones) or in cancels (all).</summary>
+    static IEnumerable<JsonObject> SaleItems(JsonObject o, bool sale) => Items(o).Where(i => !sale || S(i["status"]) == "410");
+
+    /// <summary>Items registered in the range, and the quantities of items sold and cancelled.</summary>
     public static JsonNode SalesSummary(Req r)
     {
         var all = Sales(r);
-        JsonObject Total(bool sale) => new() { ["price"] = all.Where(x => x.Sale == sale).Sum(x => I(x.Order["order_amount"])), ["count"] = all.Count(x => x.Sale == sale) };
+        JsonObject Total(bool sale) => new() { ["price"] = all.Where(x => x.Sale == sale).Sum(x => I(x.Order["order_amount"])),
+            ["count"] = all.Where(x => x.Sale == sale).Sum(x => SaleItems(x.Order, sale).Sum(i => I(i["total_qty"]))) };
         return Ok(new JsonObject
         {
-            ["item_count"] = all.Where(x => x.Sale).Sum(x => Items(x.Order).Where(i => S(i["status"]) == "410").Sum(i => I(i["total_qty"]))),
+            ["item_count"] = ShopItems(r.ShopId).Count(i => InRange(S(i["created_at"]), r.Qs("date_after") ?? r.Qs("confirm_date_after"), r.Qs("date_before") ?? r.Qs("confirm_date_before"))),
             ["total_sale"] = Total(true), ["total_cancel"] = Total(false),
         });
     }
@@ -688,7 +694,7 @@ static class Shop
     public static JsonNode SalesDetail(Req r)
     {
         bool sale = r.Qs("status") != "cancel";
-        var rows = Sales(r).Where(x => x.Sale == sale).SelectMany(x => Items(x.Order).Where(i => !sale || S(i["status"]) == "410"))
+        var rows = Sales(r).Where(x => x.Sale == sale).SelectMany(x => SaleItems(x.Order, sale))
             .GroupBy(i => S(i["item"]?["name"])).Select(g => (JsonNode)new JsonObject { ["name"] = g.Key, ["count"] = g.Sum(i => I(i["total_qty"])), ["total_price"] = g.Sum(i => I(i["price"])) }).ToArray();
         var o = Ok(new JsonArray(rows));
         o["count"] = rows.Length;

@@ -197,6 +197,9 @@ namespace MetroFramework.Controls
 
         public MetroToggle() { base.Font = MetroPaint.Font(0, 1); }
 
+        /// <summary>Shows its state, whatever Text it was given: 켜짐 when on, 꺼짐 when off.</summary>
+        public override string Text { get => Checked ? "켜짐" : "꺼짐"; set => base.Text = value; }
+
         public MetroLinkSize FontSize { get => _size; set { _size = value; base.Font = MetroPaint.Font((int)value, 1); } }
         public MetroColorStyle Style { get; set; } = MetroColorStyle.Blue;
         public bool UseSelectable { get; set; } = true;

@@ -49,6 +49,7 @@ namespace ZalreVex.Tests
                 var orders = Open();
                 var card = Card(orders, delivery);
                 Assert.Matches("^(09:5[0-9]|10:00)$", Ui.Field<Control>(card, "lb_ApproveMessage2").Text);
+                Assert.Equal(new[] { true, false }, new[] { card, Card(orders, pickup) }.Select(c => Ui.Field<Control>(c, "lb_ApproveMessage2").Visible));
                 Press(Lines(card)[1], "btn_Reject");
                 Press(card, "btn_OrderConfirm");
                 Assert.Equal("대기\r\n" + Count("standby"), Ui.Field<Control>(orders, "btn_standby").Text);
@@ -98,6 +99,8 @@ namespace ZalreVex.Tests
                 Press(Card(orders, all), "btn_OrderConfirm");
                 Press(Card(orders, kept), "btn_OrderConfirm");
                 Assert.Contains(kept, Cards(orders).Select(c => c.OrderId));
+                Ui.Click(orders, "btn_complete");
+                Assert.Equal(new[] { 255, 255 }, Lines(Card(orders, all)).Select(l => (int)Ui.Field<Control>(l, "lb_Name").ForeColor.R));
             });
 
             var order = Order(all);
@@ -304,7 +307,11 @@ namespace ZalreVex.Tests
             Func<string, bool, List<JToken>> of = (date, sale) =>
                 done.Where(o => ((string)o["complete_filter"] != "cancel") == sale && ((DateTime?)o[date])?.Date == DateTime.Today).ToList();
             Func<List<JToken>, string> won = x => string.Format("{0:#,0}원", x.Sum(o => (int)o["order_amount"]));
-            var cancels = of("completed_at", false).SelectMany(o => o["order_group"][0]["items"]).ToList();
+            // The orders' items counted: sold (accepted) or cancelled (all); a day's 상세 line of 우유 1L.
+            Func<List<JToken>, bool, List<JToken>> lines = (x, sale) =>
+                x.SelectMany(o => o["order_group"][0]["items"]).Where(i => !sale || (string)i["status"] == "410").ToList();
+            Func<List<JToken>, bool, int> qty = (x, sale) => lines(x, sale).Sum(i => (int)i["total_qty"]);
+            Func<List<JToken>, bool, string> detail = (x, sale) => $"우유 1L   {qty(x, sale)}개   {lines(x, sale).Sum(i => (int)i["price"]):#,0}원";
 
             new Ui().Run(() =>
             {
@@ -312,6 +319,9 @@ namespace ZalreVex.Tests
                 sales.Show();
                 Assert.Equal(won(of("purchased_at", true)), Ui.Field<Control>(sales, "lb_TotalSalePrice").Text);
                 Assert.Equal(won(of("purchased_at", false)), Ui.Field<Control>(sales, "lb_TotalCancelPrice").Text);
+                string items = ((JObject)JObject.Parse(HttpService.doHttpGetRequest(Common.API_STORE_ITEMS_SUMMARY))["data"]).Properties().Sum(p => (int)p.Value).ToString();
+                Assert.Equal(new[] { items, qty(of("purchased_at", true), true) + "개", qty(of("purchased_at", false), false) + "개" },
+                    new[] { "lb_ItemCount", "lb_TotalSaleCount", "lb_TotalCancelCount" }.Select(n => Ui.Field<Control>(sales, n).Text));
 
                 Ui.Field<ComboBox>(sales, "cb_Confirm").SelectedValue = "confirm_";
                 Ui.Call(sales, "cb_Confirm_SelectionChangeCommitted", null, EventArgs.Empty);
@@ -320,11 +330,13 @@ namespace ZalreVex.Tests
                 tabs.SelectedIndex = 1;
                 var day = Ui.Field<Control>(sales, "pnl_Complete").Controls.OfType<Item_Sales>().Single();
                 Assert.Equal(DateTime.Today.ToString("yyyy-MM-dd") + "총 " + won(of("confirmed_at", true)) + $" ({of("confirmed_at", true).Count} 주문)", day.Date + day.PriceCount);
+                OrderTests.Press(day, "btn_Detail");
+                Assert.Equal(detail(of("confirmed_at", true), true), Ui.Field<Control>(day, "lb_Detail").Text);
 
                 tabs.SelectedIndex = 2;
                 day = Ui.Field<Control>(sales, "pnl_Cancel").Controls.OfType<Item_Sales>().Single();
                 OrderTests.Press(day, "btn_Detail");
-                Assert.Equal($"우유 1L   {cancels.Sum(i => (int)i["total_qty"])}개   {cancels.Sum(i => (int)i["price"]):#,0}원", Ui.Field<Control>(day, "lb_Detail").Text);
+                Assert.Equal(detail(of("completed_at", false), false), Ui.Field<Control>(day, "lb_Detail").Text);
 
                 Ui.Field<DateTimePicker>(sales, "dtp_FromDate").Value = Ui.Field<DateTimePicker>(sales, "dtp_ToDate").Value = DateTime.Today.AddDays(-1);
                 Ui.Click(sales, "btn_Search");

@@ -30,6 +30,9 @@ namespace ZalreVex.Views.Components.Order
             lb_Qty.Text = string.Format("{0}개", item.total_qty);
             lb_Price.Text = string.Format("{0:#,0}원", item.price);
             btn_Reject.Visible = status == Menu.Orders.OrderStatus.STANDBY;
+            // 거절된 상품은 대기 목록에서 거절할 때처럼 상품명을 빨갛게
+            if (item.status == "420")
+                lb_Name.ForeColor = Color.FromArgb(255, 64, 64);
 
             // 옵션, 추가 선택, 완료일시 (accepted items on the done tab)
             var lines = new List<string>();

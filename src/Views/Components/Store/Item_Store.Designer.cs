@@ -73,7 +73,7 @@ namespace ZalreVex.Views.Components.Store
             this.lb_Info.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(109)))), ((int)(((byte)(109)))));
             this.lb_Info.Location = new System.Drawing.Point(126, 62);
             this.lb_Info.Name = "lb_Info";
-            this.lb_Info.Size = new System.Drawing.Size(310, 24);
+            this.lb_Info.Size = new System.Drawing.Size(330, 24);
             // 
             // btn_Qty
             // 
@@ -164,10 +164,10 @@ namespace ZalreVex.Views.Components.Store
             this.dtp_EndAt.Font = new System.Drawing.Font("SpoqaHanSans-Regular", 15F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
             this.dtp_EndAt.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.dtp_EndAt.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.dtp_EndAt.Location = new System.Drawing.Point(440, 54);
+            this.dtp_EndAt.Location = new System.Drawing.Point(460, 54);
             this.dtp_EndAt.Name = "dtp_EndAt";
             this.dtp_EndAt.ShowUpDown = true;
-            this.dtp_EndAt.Size = new System.Drawing.Size(200, 30);
+            this.dtp_EndAt.Size = new System.Drawing.Size(180, 30);
             // 
             // cms_Step
             // 
