@@ -68,6 +68,18 @@ namespace MetroFramework.Forms
             base.OnLoad(e);
         }
 
+        /// <summary>
+        /// Kept within its screen's working area, as WinForms keeps a CenterParent form; Mono centres it on its owner
+        /// only, so Main, centred on the hidden Login, opened partly off-screen.
+        /// </summary>
+        protected override void OnShown(EventArgs e)
+        {
+            Rectangle area = Screen.FromControl(this).WorkingArea;
+            if (StartPosition == FormStartPosition.CenterParent)
+                Location = new Point(Math.Max(area.Left, Math.Min(Left, area.Right - Width)), Math.Max(area.Top, Math.Min(Top, area.Bottom - Height)));
+            base.OnShown(e);
+        }
+
         int _boxLeft;
 
         void AddBox(string glyph, Action action)
