@@ -38,6 +38,25 @@ namespace MetroFramework.Forms
 
         public MetroFormBorderStyle BorderStyle { get => _borderStyle; set { _borderStyle = value; Invalidate(); } }
 
+        bool _minimized;
+
+        /// <summary>
+        /// Minimized once set so, until the form is activated again. On a 64-bit host Mono reads _NET_WM_STATE in 4-byte
+        /// steps over 8-byte items, so of a minimised modal form's _NET_WM_STATE_MODAL, _NET_WM_STATE_HIDDEN it sees the
+        /// first only: Main, minimised under a window manager, would read Normal.
+        /// </summary>
+        public new FormWindowState WindowState
+        {
+            get => _minimized ? FormWindowState.Minimized : base.WindowState;
+            set { _minimized = value == FormWindowState.Minimized; base.WindowState = value; }
+        }
+
+        protected override void OnActivated(EventArgs e)
+        {
+            _minimized = false;
+            base.OnActivated(e);
+        }
+
         public bool DisplayHeader
         {
             get => _displayHeader;
