@@ -147,7 +147,6 @@ namespace ZalreVex.Views
 			// 
 			// panel2
 			// 
-			this.panel2.AutoSize = true;
 			this.panel2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 			this.panel2.Controls.Add(this.lb_expired);
 			this.panel2.Controls.Add(this.lb_verify);

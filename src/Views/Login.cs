@@ -150,13 +150,14 @@ namespace ZalreVex.Views
 
 		private void VisibleVerify(bool visible)
 		{
+			tb_code.Visible = visible;
 			if (visible)
 			{
 				btn_verify.Text = "확인";
 
 				tlp_phoneLogin.SuspendLayout();
 				// Rows 2-4 hold the resend link/countdown, the code label and the code box; they
-				// are collapsed to zero height until a code has been sent.
+				// are collapsed to zero height (the code box hidden) until a code has been sent.
 				for (int i = 2; i < 5; ++i)
 					tlp_phoneLogin.RowStyles[i].SizeType = SizeType.AutoSize;
 				tlp_phoneLogin.ResumeLayout();

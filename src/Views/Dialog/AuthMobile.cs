@@ -111,6 +111,8 @@ namespace ZalreVex.Views.Dialog {
         /// <param name="row">1: 초기화, 2: 회원, 3: 비회원</param>
         private void VisibleVerify(int row) {
             this.tlp_phoneLogin.SuspendLayout();
+            this.tb_code.Visible = row != 1;
+            this.tb_name.Visible = row == 3;
             if (row == 1) { //초기화
                 this.btn_Complete.Text = "인증번호 전송";
                 this.lb_expired.Text = "00:00";
@@ -118,7 +120,7 @@ namespace ZalreVex.Views.Dialog {
                 this.tb_code.ResetText();
                 this.tb_name.ResetText();
                 // Rows 3 to 7 hold the resend/timer panel, code, name label and name box; an
-                // Absolute height of 0 hides them while keeping their row indexes.
+                // Absolute height of 0 (Visible for the boxes) hides them while keeping their row indexes.
                 for (int i = 3; i <= 7; i++) {
                     this.tlp_phoneLogin.RowStyles[i].SizeType = SizeType.Absolute;
                     this.tlp_phoneLogin.RowStyles[i].Height = 0;
