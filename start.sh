@@ -17,4 +17,4 @@ server=$!
 trap 'kill $server' EXIT
 until curl -s $URL/status.json > /dev/null; do sleep 0.5; done
 cd src/bin/Debug/net48
-mono ZalreVex.exe
+LC_ALL=ko_KR.UTF-8 mono ZalreVex.exe
