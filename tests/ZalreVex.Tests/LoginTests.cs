@@ -139,14 +139,18 @@ namespace ZalreVex.Tests
                 var login = ShowLogin();
                 Ui.Click(login, "btn_phoneLogin");
                 Ui.Field<Control>(login, "tb_mobile").Text = "01011112222";
+                var code = Ui.Field<Control>(login, "tb_code");
+                Assert.False(code.Visible);
                 Ui.Click(login, "btn_verify");
                 var left = Ui.Field<Control>(login, "lb_expired");
+                // The countdown's row and the code box show once a code is sent.
+                Assert.True(left.Parent.Height > 0 && code.Visible);
                 string first = left.Text;
                 Ui.Pump(1100);
                 Assert.InRange(TimeSpan.ParseExact(left.Text, @"mm\:ss", null).TotalSeconds, 170, 179);
                 Assert.True(string.CompareOrdinal(left.Text, first) < 0, first + " -> " + left.Text);
 
-                Ui.Field<Control>(login, "tb_code").Text = Code("01011112222");
+                code.Text = Code("01011112222");
                 Ui.Click(login, "btn_verify");
                 Assert.True(login.Visible);
             });
