@@ -93,9 +93,11 @@ namespace MetroFramework.Forms
         /// </summary>
         protected override void OnShown(EventArgs e)
         {
-            Rectangle area = Screen.FromControl(this).WorkingArea;
             if (StartPosition == FormStartPosition.CenterParent)
+            {
+                Rectangle area = Screen.FromControl(this).WorkingArea;
                 Location = new Point(Math.Max(area.Left, Math.Min(Left, area.Right - Width)), Math.Max(area.Top, Math.Min(Top, area.Bottom - Height)));
+            }
             base.OnShown(e);
         }
 
