@@ -1,6 +1,7 @@
 // Stand-in for the MetroFramework WinForms control library: MetroForm, a borderless form with a drawn header.
 using System;
 using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace MetroFramework.Forms
@@ -38,17 +39,29 @@ namespace MetroFramework.Forms
 
         public MetroFormBorderStyle BorderStyle { get => _borderStyle; set { _borderStyle = value; Invalidate(); } }
 
-        bool _minimized;
+        bool _minimized, _maximized;
 
         /// <summary>
-        /// Minimized once set so, until the form is activated again. On a 64-bit host Mono reads _NET_WM_STATE in 4-byte
-        /// steps over 8-byte items, so of a minimised modal form's _NET_WM_STATE_MODAL, _NET_WM_STATE_HIDDEN it sees the
-        /// first only: Main, minimised under a window manager, would read Normal.
+        /// Minimized once set so, until the form is activated again, and Maximized until set otherwise. On a 64-bit host
+        /// Mono reads _NET_WM_STATE in 4-byte steps over 8-byte items, so of a minimised modal form's _NET_WM_STATE_MODAL,
+        /// _NET_WM_STATE_HIDDEN it sees the first only, and of a maximised one's two _MAXIMIZED_ items one: under a window
+        /// manager Main would read Normal, and setting Normal would not restore it. Mono's window state is set to
+        /// Maximized first, so that it asks the window manager to restore the form.
         /// </summary>
         public new FormWindowState WindowState
         {
-            get => _minimized ? FormWindowState.Minimized : base.WindowState;
-            set { _minimized = value == FormWindowState.Minimized; base.WindowState = value; }
+            get => _minimized ? FormWindowState.Minimized : _maximized ? FormWindowState.Maximized : base.WindowState;
+            set
+            {
+                if (_maximized && value == FormWindowState.Normal && IsHandleCreated)
+                {
+                    object hwnd = typeof(Form).Assembly.GetType("System.Windows.Forms.Hwnd").GetMethod("ObjectFromHandle").Invoke(null, new object[] { Handle });
+                    hwnd.GetType().GetField("cached_window_state", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(hwnd, FormWindowState.Maximized);
+                }
+                _minimized = value == FormWindowState.Minimized;
+                _maximized = value == FormWindowState.Maximized || _minimized && _maximized;
+                base.WindowState = value;
+            }
         }
 
         protected override void OnActivated(EventArgs e)
