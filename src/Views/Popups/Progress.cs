@@ -5,7 +5,8 @@ using System.Windows.Forms;
 namespace ZalreVex.Views.Popups
 {
     /// <summary>
-    /// 처리중 표시 over the owner, shown before a blocking HTTP call and closed after it. It lives on
+    /// 처리중 표시 over the owner, shown before a blocking HTTP call and closed after it. Owned by the
+    /// owner's form, it stays over that form and under a message box shown meanwhile. It lives on
     /// the owner's thread and is painted when shown; Mono puts it on the screen only once that
     /// thread's messages run again. A form on a UI thread of its own would keep painting, but under
     /// Mono it crashes the program now and then (its X11 driver shares its state between threads).
@@ -21,7 +22,6 @@ namespace ZalreVex.Views.Popups
         {
             FormBorderStyle = FormBorderStyle.None;
             ShowInTaskbar = false;
-            TopMost = true;
             StartPosition = FormStartPosition.Manual;
             BackColor = Color.White;
             Size = new Size(200, 70);
@@ -36,7 +36,7 @@ namespace ZalreVex.Views.Popups
         {
             if (_progress == null)
             {
-                _progress = new Progress(owner == null ? Screen.PrimaryScreen.WorkingArea : owner.Bounds);
+                _progress = new Progress(owner == null ? Screen.PrimaryScreen.WorkingArea : owner.Bounds) { Owner = owner as Form };
                 _progress.Show();
                 _progress.Refresh();
             }
