@@ -1009,7 +1009,7 @@ namespace ZalreVex.Views.Menu.StoreMenu
             using (OpenFileDialog dialog = new OpenFileDialog())
             {
                 dialog.Title = "Open Image";
-                dialog.Filter ="Image Files (*.bmp;*.jpg;*.jpeg,*.png)|*.BMP;*.JPG;*.JPEG;*.PNG";
+                dialog.Filter ="Image Files (*.bmp;*.jpg;*.jpeg,*.png)|*.BMP;*.JPG;*.JPEG;*.PNG;*.bmp;*.jpg;*.jpeg;*.png";
                 dialog.Multiselect = true;
                 if (dialog.ShowDialog() == DialogResult.OK)
                 {
