@@ -45,8 +45,9 @@ namespace MetroFramework.Forms
         /// Minimized once set so, until the form is activated again, and Maximized until set otherwise. On a 64-bit host
         /// Mono reads _NET_WM_STATE in 4-byte steps over 8-byte items, so of a minimised modal form's _NET_WM_STATE_MODAL,
         /// _NET_WM_STATE_HIDDEN it sees the first only, and of a maximised one's two _MAXIMIZED_ items one: under a window
-        /// manager Main would read Normal, and setting Normal would not restore it. Mono's window state is set to
-        /// Maximized first, so that it asks the window manager to restore the form.
+        /// manager Main would read Normal, and setting Normal would not restore it. Before Normal is set on a maximised
+        /// form, Mono's cached state of its window (Hwnd.cached_window_state) is set to Maximized, so that Mono asks the
+        /// window manager to restore it.
         /// </summary>
         public new FormWindowState WindowState
         {
