@@ -80,7 +80,8 @@ namespace ZalreVex.Controllers
         {
             if (connectedChanged != null)
             {
-                connectedChanged(this, new WebSocketEventArgs(connected));
+                // Read once: Close may detach the handlers on another thread meanwhile.
+                connectedChanged?.Invoke(this, new WebSocketEventArgs(connected));
             }
         }
 
@@ -247,13 +248,14 @@ namespace ZalreVex.Controllers
         }
 
         /// <summary>
-        /// Any close reports disconnected and disposes the socket. Unless the reason is one of the
-        /// two strings checked below, it reconnects after reconnectPeriod seconds on this event
-        /// thread.
+        /// Any close of the current socket reports disconnected; a close disposes the closed socket.
+        /// Unless the reason is one of the two strings checked below, it reconnects after
+        /// reconnectPeriod seconds on this event thread.
         /// </summary>
         void OnSocketClosed(object sender, EventArgs e)
         {
-            FunctionConnectedChangeEvent(false);
+            if (sender == _webSocket)
+                FunctionConnectedChangeEvent(false);
 
             string reason = "[WebSocket] Closed";
             if (e is ClosedEventArgs)
@@ -262,7 +264,11 @@ namespace ZalreVex.Controllers
             }
             log.Info(reason);
 
-            Dispose();
+            // A socket closed after Init made a new one disposes only itself.
+            if (sender == _webSocket)
+                Dispose();
+            else
+                (sender as IDisposable)?.Dispose();
 
             // Both checks must fail to skip the reconnect; a close without ClosedEventArgs gives
             // null, which matches neither, so it reconnects.

@@ -28,11 +28,12 @@ namespace ZalreVex.Utils
                     webClient.DownloadFile(ZalreVex.Contents.Common.DOWNLOAD_PATH + "SC/Packages/" + fontFileName, fontFileName);
                 }
 
-                File.Copy(sourceFontFilePath, fontFilePath, true);
+                File.Copy(fontFileName, fontFilePath, true);
 
                 PrivateFontCollection private_font_collection = new PrivateFontCollection();
                 private_font_collection.AddFontFile(fontFilePath);
                 string strFontName = private_font_collection.Families[0].Name;
+                private_font_collection.Dispose();
 
                 // Load the font file into the process's memory space. This allows GDI and 
                 // Direct Write to access the font

@@ -27,8 +27,8 @@ namespace ZalreVex.Utils
          */
         public static string doHttpGetRequest(string url, Hashtable parameter)
         {
-            // The query string is built by plain concatenation without URL encoding, so keys or
-            // values holding '&', '=', spaces or non-ASCII text reach the server as written.
+            // Keys and values are URL-encoded, so '&', '=', '#', '+' or spaces in them reach the
+            // server as typed.
             var client = new RestClient(getRequestUrlAndParameter(url, parameter));
             var request = new RestRequest(Method.GET);
             request.Credentials = CredentialCache.DefaultCredentials;
@@ -55,7 +55,7 @@ namespace ZalreVex.Utils
             request.AddHeader("Content-Type", "application/x-www-form-urlencoded");
             request.AddHeader("Authorization", $"Bearer {Preference.GetProfile("access_token")}");
             request.AddHeader("SHOP", $"{Preference.GetShop("id")}");
-            // The body is the same "k=v&k=v" text as a query string, UTF-8 encoded, in Hashtable
+            // The body is the same URL-encoded "k=v&k=v" text as a query string, in Hashtable
             // order, which is not insertion order.
             request.AddParameter("application/x-www-form-urlencoded", contentBytes, ParameterType.RequestBody);
             var response = client.Execute(request);
@@ -239,7 +239,8 @@ namespace ZalreVex.Utils
 
         /// <summary>
         /// Returns the URL unchanged for a null or empty table; otherwise appends "?k=v&amp;k=v",
-        /// e.g. {a:1,b:2} gives "url?a=1&amp;b=2" in hash order. A null value gives "k=".
+        /// URL-encoded, e.g. {a:1,b:"x&amp;y"} gives "url?a=1&amp;b=x%26y" in hash order. A null value
+        /// gives "k=".
         /// </summary>
         public static string getRequestUrlAndParameter(string Url, Hashtable parameter)
         {
@@ -254,9 +255,9 @@ namespace ZalreVex.Utils
                 while (e.MoveNext())
                 {
                     if (parameter_.Length == 0)
-                        parameter_.Append(e.Key?.ToString() + "=" + e.Value?.ToString());
+                        parameter_.Append(WebUtility.UrlEncode(e.Key?.ToString()) + "=" + WebUtility.UrlEncode(e.Value?.ToString()));
                     else
-                        parameter_.Append("&" + e.Key?.ToString() + "=" + e.Value?.ToString());
+                        parameter_.Append("&" + WebUtility.UrlEncode(e.Key?.ToString()) + "=" + WebUtility.UrlEncode(e.Value?.ToString()));
                 }
             }
             catch (Exception ex)
@@ -282,9 +283,9 @@ namespace ZalreVex.Utils
                 while (e.MoveNext())
                 {
                     if (parameters.Length == 0)
-                        parameters.Append(e.Key?.ToString() + "=" + e.Value?.ToString());
+                        parameters.Append(WebUtility.UrlEncode(e.Key?.ToString()) + "=" + WebUtility.UrlEncode(e.Value?.ToString()));
                     else
-                        parameters.Append("&" + e.Key?.ToString() + "=" + e.Value?.ToString());
+                        parameters.Append("&" + WebUtility.UrlEncode(e.Key?.ToString()) + "=" + WebUtility.UrlEncode(e.Value?.ToString()));
 
                 }
                 // UTF-8 so Korean text in values survives in the form body.

@@ -213,26 +213,28 @@ namespace ZalreVex.Utils
         /// </summary>
         private int MeasureStringWidth(string text)
         {
-            System.Drawing.Font font = new System.Drawing.Font("DotumChe", 10);
-            if (text.Length > 15)
+            using (System.Drawing.Font font = new System.Drawing.Font("DotumChe", 10))
             {
-                int textCount = 15;
-                for (int i = textCount; i < text.Length; ++i)
+                if (text.Length > 15)
                 {
-                    int textLength = System.Windows.Forms.TextRenderer.MeasureText(text.Substring(0, i), font).Width;
-                    if (textLength >= 202)
+                    int textCount = 15;
+                    for (int i = textCount; i < text.Length; ++i)
                     {
-                        textCount = i;
-                        break;
+                        int textLength = System.Windows.Forms.TextRenderer.MeasureText(text.Substring(0, i), font).Width;
+                        if (textLength >= 202)
+                        {
+                            textCount = i;
+                            break;
+                        }
                     }
-                }
 
-                // If no prefix reaches 202 px, 15 is returned and the rest wraps to the next line.
-                return textCount;
-            }
-            else
-            {
-                return text.Length;
+                    // If no prefix reaches 202 px, 15 is returned and the rest wraps to the next line.
+                    return textCount;
+                }
+                else
+                {
+                    return text.Length;
+                }
             }
         }
 

@@ -47,6 +47,7 @@ namespace ZalreVex.Utils
             }
             else
             {
+                ShowWindowAsync(handle, SW_SHOWNORMAL);
                 SetForegroundWindow(handle);
             }
         }

@@ -377,6 +377,7 @@ namespace ZalreVex.Views
 			catch (Exception ex)
 			{
 				log.Error(ex.StackTrace);
+				Main_Logouted(this, EventArgs.Empty);
 			}
 
 		}
@@ -410,8 +411,9 @@ namespace ZalreVex.Views
 				}
 			}
 			// The remaining span is turned into a DateTime only to format it; e.g. 4 min 59 s left
-			// shows "04:59". Spans of an hour or more wrap, since mm drops the hours.
-			lb_expired.Text = new DateTime((_expired_at - DateTime.Now).Ticks).ToString("mm:ss");
+			// shows "04:59", and a span already past shows "00:00". Spans of an hour or more wrap,
+			// since mm drops the hours.
+			lb_expired.Text = new DateTime(Math.Max(0, (_expired_at - DateTime.Now).Ticks)).ToString("mm:ss");
 		}
 
 		private void btn_idLogin_Click(object sender, EventArgs e)

@@ -140,7 +140,15 @@ namespace ZalreVex.Views
             WebSocketController.Instance.OrderChanged += Instance_OrderChanged;
             WebSocketController.Instance.Init();
 
-            var deviceResponse = HttpService.doHttpPostRequestJson(Common.API_LOG_PATH + "de/", GetDeviceInfo());
+            try
+            {
+                var deviceResponse = HttpService.doHttpPostRequestJson(Common.API_LOG_PATH + "de/", GetDeviceInfo());
+            }
+            catch (WebException ex)
+            {
+                // The public IP lookup failed: Main opens all the same, with the device unregistered.
+                log.Error(ex.ToString());
+            }
             try
             {
                 CSharpAnalytics.AutoMeasurement.Instance = new CSharpAnalytics.WinFormAutoMeasurement();
@@ -443,6 +451,7 @@ namespace ZalreVex.Views
                 this._timer = null;
             }
 
+            WebSocketController.Instance.OrderChanged -= Instance_OrderChanged;
             WebSocketController.Instance.Close("종료");
         }
 

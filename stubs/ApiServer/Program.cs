@@ -142,8 +142,9 @@ static class Api
     static async Task<Req> Parse(HttpContext c)
     {
         var r = new Req { Ctx = c };
-        // GET: System.Uri escaped non-ASCII and spaces only; '+' is literal
-        r.Q = Split(c.Request.QueryString.Value?.TrimStart('?'), Uri.UnescapeDataString);
+        // Query strings and form bodies are URL-encoded, '+' standing for a space
+        Func<string, string> decode = x => Uri.UnescapeDataString(x.Replace('+', ' '));
+        r.Q = Split(c.Request.QueryString.Value?.TrimStart('?'), decode);
         var ct = c.Request.ContentType ?? "";
         if (ct.Contains("boundary="))
         {
@@ -159,10 +160,8 @@ static class Api
         }
         var body = await new StreamReader(c.Request.Body, Encoding.UTF8).ReadToEndAsync();
         if (ct.StartsWith("application/json")) r.Json = body.Trim() == "" ? null : JsonNode.Parse(body);
-        // "multipart" without a boundary: the body is properly url-encoded
-        else if (ct.StartsWith("multipart/")) r.F = Split(body, x => Uri.UnescapeDataString(x.Replace('+', ' ')));
-        // plain form posts carry raw, unencoded values
-        else r.F = Split(body, x => x);
+        // a form, or "multipart" without a boundary
+        else r.F = Split(body, decode);
         return r;
     }
 

@@ -27,13 +27,15 @@ namespace ZalreVex.Tests
             this.app = app;
         }
 
+        /// <summary>Main opens even when the public IP lookup of its device registration fails.</summary>
         [Fact]
         public void AStoredTokenGoesStraightToTheSavedShopAndMain()
         {
             Preference.ClearProfile();
             LogInOwner();
             Preference.SetShop("id", "78");
-            string shop = null, permission = null;
+            string shop = null, permission = null, ip = Common.IP_PATH;
+            Common.IP_PATH = "http://127.0.0.1:1/ip";
             var ui = new Ui().On<Main>(m =>
             {
                 shop = Preference.GetShop("name");
@@ -41,13 +43,20 @@ namespace ZalreVex.Tests
                 LogOut(m);
             });
 
-            ui.Run(() =>
+            try
             {
-                var login = new Login();
-                login.Show();
-                while (shop == null || !login.Visible)
-                    Ui.Pump(100);
-            });
+                ui.Run(() =>
+                {
+                    var login = new Login();
+                    login.Show();
+                    while (shop == null || !login.Visible)
+                        Ui.Pump(100);
+                }, 30);
+            }
+            finally
+            {
+                Common.IP_PATH = ip;
+            }
 
             Assert.Equal("샘플마켓 역삼점", shop);
             Assert.Equal("True", permission);
@@ -211,7 +220,7 @@ namespace ZalreVex.Tests
         /// <summary>
         /// A shop whose profile was never checked: agreements, then ChangePassword and ChangeShops;
         /// declining the terms or Cancel in either returns to the login screen with nothing stored,
-        /// completing them all opens Main.
+        /// completing them all opens Main. The changed password (with '&amp;') signs in.
         /// </summary>
         [Fact]
         public void AFirstLoginGoesThroughChangePasswordAndChangeShops()
@@ -219,8 +228,8 @@ namespace ZalreVex.Tests
             string shop = null;
             Action<ChangePassword> change = p =>
             {
-                Ui.Field<Control>(p, "tb_NewPassword1").Text = "newbie1234";
-                Ui.Field<Control>(p, "tb_NewPassword2").Text = "newbie1234";
+                Ui.Field<Control>(p, "tb_NewPassword1").Text = "newbie&1234";
+                Ui.Field<Control>(p, "tb_NewPassword2").Text = "newbie&1234";
                 Later(p, () => Ui.Click(p, "btn_Complete"));
             };
             var ui = new Ui()
@@ -246,7 +255,7 @@ namespace ZalreVex.Tests
                 var login = ShowLogin();
                 for (int i = 0; i < 4; i++)
                 {
-                    SignIn(login, "newbie", "newbie1234");
+                    SignIn(login, "newbie", i < 3 ? "newbie1234" : "newbie&1234");
                     Assert.True(login.Visible);
                     Assert.Null(Preference.GetProfile("access_token") ?? Preference.GetShop("id"));
                 }

@@ -10,6 +10,7 @@ using Newtonsoft.Json.Linq;
 using Xunit;
 using ZalreVex.Contents;
 using ZalreVex.Contents.StoreV2;
+using ZalreVex.Controllers;
 using ZalreVex.Utils;
 using ZalreVex.Views;
 using ZalreVex.Views.Components.Store;
@@ -201,6 +202,14 @@ namespace ZalreVex.Tests
                             Ui.Pump(500);
                             items = Ui.Field<Control>(second.MdiChildren.OfType<Store>().Single(), "pnl_List").Controls.OfType<Item_Store>()
                                 .Select(i => Ui.Field<Control>(i, "lb_Name").Text).ToArray();
+                            number = Number(app.Post("/test/orders/?shop=78&pickup=P"));
+                            Until(() => Preference.GetReceived().Rows.Cast<DataRow>().Any(r => (string)r["order_number"] == number));
+                            // A socket opened before the switched-from one has closed keeps receiving.
+                            bool again = false;
+                            WebSocketController.Instance.Close("가게선택");
+                            WebSocketController.Instance.ConnectedChanged += (s, e) => again = e.IsConnected;
+                            WebSocketController.Instance.Init();
+                            Until(() => again);
                             number = Number(app.Post("/test/orders/?shop=78&pickup=P"));
                             Until(() => Preference.GetReceived().Rows.Cast<DataRow>().Any(r => (string)r["order_number"] == number));
                         }

@@ -106,11 +106,12 @@ namespace ZalreVex.Tests
             }
         }
 
+        /// <summary>The item's name holds a '+', which the page's search sends as typed.</summary>
         [Fact]
         public void AnItemIsRegisteredInStepsThenModifiedAndRemoved()
         {
             SignIn(Gangnam);
-            string name = Tag(), image = Path.Combine(Path.GetTempPath(), name + ".png");
+            string name = "1+1 " + Tag(), image = Path.Combine(Path.GetTempPath(), name + ".png");
             using (var bitmap = new Bitmap(8, 8))
                 bitmap.Save(image, System.Drawing.Imaging.ImageFormat.Png);
             var ui = new Ui();

@@ -100,9 +100,9 @@ namespace ZalreVex.Views.Dialog {
                 return;
             }
             // The remaining time is shown by building a DateTime from the span's ticks and
-            // formatting "mm:ss", so 4 minutes 59 seconds left shows "04:59"; spans of an hour or
-            // more wrap, since the hour part is not shown.
-            this.lb_expired.Text = new DateTime((_expired_at - DateTime.Now).Ticks).ToString("mm:ss");
+            // formatting "mm:ss", so 4 minutes 59 seconds left shows "04:59" and a span already
+            // past "00:00"; spans of an hour or more wrap, since the hour part is not shown.
+            this.lb_expired.Text = new DateTime(Math.Max(0, (_expired_at - DateTime.Now).Ticks)).ToString("mm:ss");
         }
 
         /// <summary>

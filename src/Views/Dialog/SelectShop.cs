@@ -31,9 +31,9 @@ namespace ZalreVex.Views.Dialog {
                 WebSocketController.Instance.Close("가게선택"); // 소켓 중단
 
                 // 가게 선택 저장
-                Shops.Datum shop = _shops.data.Where(c => c.name == cb_ShopList.SelectedItem.ToString()).FirstOrDefault();
-                // Matched by display name: duplicate names take the first match. On a non-S0000
-                // reply the shop stays saved and the result is Cancel.
+                // The list holds the shops' names in _shops.data order, so same-named shops keep
+                // their own index. On a non-S0000 reply the shop stays saved and the result is Cancel.
+                Shops.Datum shop = _shops.data[cb_ShopList.SelectedIndex];
                 Preference.SetShop(shop);
 
                 // 일반 설정
@@ -97,7 +97,7 @@ namespace ZalreVex.Views.Dialog {
                         // returns, so later shops are never added.
                         if (FromParent is Login) {
                             if(shop.id.Equals(Convert.ToInt32(Preference.GetShop("id")))) {
-                                cb_ShopList.SelectedItem = shop.name;
+                                cb_ShopList.SelectedIndex = cb_ShopList.Items.Count - 1;
                                 btn_Complete_Click(sender, e);
                                 return;
                             }
