@@ -39,8 +39,10 @@ namespace ZalreVex.Tests
         {
             SignIn(Yeoksam);
             string tag = Tag();
+            // The quick edit keeps an end time off the 10-minute marks.
+            DateTime endAt = DateTime.Today.AddDays(1).AddHours(14).AddMinutes(3);
             for (int i = 1; i <= 11; i++)
-                Create(tag + " " + i, i, null);
+                Create(tag + " " + i, i, i == 10 ? endAt : (DateTime?)null);
             string help = null;
             bool loading = true, overlay = false;
             var ui = new Ui()
@@ -68,11 +70,23 @@ namespace ZalreVex.Tests
 
                 Item_Store first = Rows(store)[0], second = Rows(store)[1];
                 Press(first, "btn_Qty");
-                Press(Ui.Field<Control>(first, "itemStoreQty"), "btn_Up");
-                Press(Ui.Field<Control>(first, "itemStoreQty"), "btn_Save");
+                var qty = Ui.Field<Control>(first, "itemStoreQty");
+                var box = Ui.Field<Control>(qty, "tb_Quantity");
+                // The stock box takes no '.', and +/- leave a number too long for an int.
+                var dot = new KeyPressEventArgs('.');
+                Ui.Call(qty, "tb_Quantity_KeyPress", null, dot);
+                Assert.True(dot.Handled);
+                string stock = box.Text;
+                box.Text = "99999999999";
+                Press(qty, "btn_Up");
+                Assert.Equal("99999999999", box.Text);
+                box.Text = stock;
+                Press(qty, "btn_Up");
+                Press(qty, "btn_Save");
                 Assert.Equal(12, (int)Item(first.ItemId)["qty"]);
                 Press(Rows(store)[1], "btn_Modify");
                 Assert.Equal(1500, (int)Item(second.ItemId)["original_price"]);
+                Assert.Equal(endAt, (DateTime)Item(second.ItemId)["sell_end_at"]);
 
                 Rows(store)[0].Checked = Rows(store)[1].Checked = true;
                 Ui.Click(store, "btn_Sale_Inactivate");
@@ -152,12 +166,19 @@ namespace ZalreVex.Tests
                 Ui.Click(modify, "btn_Completed");
                 Assert.Equal("Small", (string)Item((int)item["id"])["options"][0]["name"]);
 
+                // An item with no order end time keeps none through its sale step.
+                string plain = Tag();
+                Create(plain, 1, null);
+                Step(store, plain, Store_Regist_Direct.STEP.S2);
+                Ui.Click(modify, "btn_Completed");
+                Assert.Null((string)Find(plain).Single()["buy_end_at"]);
+
                 Step(store, name, Store_Regist_Direct.STEP.S1);
                 Ui.Click(modify, "btn_Remove");
                 Assert.Equal("E", (string)Item((int)item["id"])["item_status"]);
             });
 
-            Assert.Equal(new[] { "등록이 완료되었습니다.", "수정이 완료되었습니다.", "정말 삭제하시겠습니까?", "삭제가 완료되었습니다." }, ui.Messages);
+            Assert.Equal(new[] { "등록이 완료되었습니다.", "수정이 완료되었습니다.", "수정이 완료되었습니다.", "정말 삭제하시겠습니까?", "삭제가 완료되었습니다." }, ui.Messages);
         }
 
         [Fact]

@@ -88,6 +88,9 @@ namespace ZalreVex.Views.Popups
                 else
                 {
                     dtp_EndDate_Regist.Value = DateTime.Parse(item.data.sell_end_at.ToString());
+                    // Set first, 10 minutes on, so that a time off the 10-minute marks snaps back
+                    // to itself rather than stepping from an unset previous time.
+                    mPrevDate = DateTime.Parse(item.data.sell_end_at.ToString()).AddMinutes(10);
                     dtp_EndTime_Regist.Value = DateTime.Parse(item.data.sell_end_at.ToString());
                     mPrevDate = DateTime.Parse(item.data.sell_end_at.ToString());
                 }
@@ -284,6 +287,8 @@ namespace ZalreVex.Views.Popups
                     {
                         MetroMessageBox.Show(this.TopLevelControl, "판매종료일은 현재 시간 이후로만 설정이 가능합니다.", "알림", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         this.dtp_EndTime_Regist.Value = RoundUp(System.DateTime.Now.AddMinutes(60), TimeSpan.FromMinutes(10));
+                        // After 23:00 the hour ahead is tomorrow.
+                        this.dtp_EndDate_Regist.Value = this.dtp_EndTime_Regist.Value;
                     }
                 }
 
@@ -297,9 +302,8 @@ namespace ZalreVex.Views.Popups
 
         private void btn_Down_Click(object sender, EventArgs e)
         {
-            if (Util.ValidDecimal(tb_Quantity.Text))
+            if (Util.ValidDecimal(tb_Quantity.Text) && int.TryParse(tb_Quantity.Text, out int _value))
             {
-                int _value = int.Parse(tb_Quantity.Text);
                 // The minus button never takes the quantity below 1. Typed input can still be 0.
                 if (_value > 1) tb_Quantity.Text = (_value - 1).ToString();
             }
@@ -307,18 +311,17 @@ namespace ZalreVex.Views.Popups
 
         private void btn_Up_Click(object sender, EventArgs e)
         {
-            if (Util.ValidDecimal(tb_Quantity.Text))
+            if (Util.ValidDecimal(tb_Quantity.Text) && int.TryParse(tb_Quantity.Text, out int _value))
             {
-                var _value = int.Parse(tb_Quantity.Text);
                 tb_Quantity.Text = (_value + 1).ToString();
             }
         }
 
         private void tb_Decimal_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // Only digits, Backspace and the Delete key's char pass. Everything else, including
-            // '-' and '.', is swallowed.
-            if (!char.IsDigit(e.KeyChar) && !e.KeyChar.Equals(Convert.ToChar(Keys.Back)) && !e.KeyChar.Equals(Convert.ToChar(Keys.Delete)))
+            // Only digits, Backspace and the Delete key's char (127; Keys.Delete would convert to
+            // '.') pass. Everything else, including '-' and '.', is swallowed.
+            if (!char.IsDigit(e.KeyChar) && !e.KeyChar.Equals(Convert.ToChar(Keys.Back)) && !e.KeyChar.Equals((char)127))
                 e.Handled = true;
         }
 
@@ -341,6 +344,7 @@ namespace ZalreVex.Views.Popups
                 if (this.dtp_EndTime_Regist.Value.TimeOfDay < DateTime.Now.TimeOfDay)
                 {
                     this.dtp_EndTime_Regist.Value = RoundUp(System.DateTime.Now.AddMinutes(60), TimeSpan.FromMinutes(10));
+                    this.dtp_EndDate_Regist.Value = this.dtp_EndTime_Regist.Value;
                 }
             }
         }
@@ -405,6 +409,8 @@ namespace ZalreVex.Views.Popups
             if (_uploadImages.Contains(((PictureBox) delimg.Parent).Tag.ToString()))
             {
                 _uploadImages.Remove(((PictureBox) delimg.Parent).Tag.ToString());
+                // Releases the picked file, which the Bitmap holds open.
+                ((PictureBox) delimg.Parent).Image.Dispose();
             }
             else
             {

@@ -60,16 +60,16 @@ namespace ZalreVex.Views.Components.Store
 
         private void tb_Quantity_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // Keys.Back converts to char 8, the same backspace value checked in Item_Option.
-            if (!(Char.IsDigit(e.KeyChar)) && e.KeyChar != Convert.ToChar(Keys.Back) && e.KeyChar != Convert.ToChar(Keys.Delete)) { e.Handled = true; }
+            // Keys.Back converts to char 8, the same backspace value checked in Item_Option. The
+            // Delete character is 127 (Keys.Delete would convert to '.').
+            if (!(Char.IsDigit(e.KeyChar)) && e.KeyChar != Convert.ToChar(Keys.Back) && e.KeyChar != 127) { e.Handled = true; }
         }
 
         private void btn_Down_Click(object sender, EventArgs e)
         {
-            // If the text fails Util.ValidDecimal, the click does nothing.
-            if (Util.ValidDecimal(tb_Quantity.Text))
+            // If the text fails Util.ValidDecimal or does not fit an int, the click does nothing.
+            if (Util.ValidDecimal(tb_Quantity.Text) && int.TryParse(tb_Quantity.Text, out int dirty))
             {
-                int dirty = int.Parse(tb_Quantity.Text);
                 // The minus button stops at 1. For example, 2 becomes 1, while 1 and 0 stay as
                 // they are.
                 if (dirty > 1)
@@ -81,9 +81,8 @@ namespace ZalreVex.Views.Components.Store
 
         private void btn_Up_Click(object sender, EventArgs e)
         {
-            if (Util.ValidDecimal(tb_Quantity.Text))
+            if (Util.ValidDecimal(tb_Quantity.Text) && int.TryParse(tb_Quantity.Text, out int dirty))
             {
-                int dirty = int.Parse(tb_Quantity.Text);
                 // No upper limit is applied here.
                 this.tb_Quantity.Text = (dirty + 1).ToString();
             }

@@ -194,6 +194,9 @@ namespace ZalreVex.Views.Menu.StoreMenu
 
                 foreach (Control control in GetAll(tlp_StepByStep, typeof(PictureBox)))
                 {
+                    // A picked file (its path in Tag) is released; a loaded image is left alone.
+                    if ((control as PictureBox).Tag is string)
+                        (control as PictureBox).Image?.Dispose();
                     (control as PictureBox).Image = null;
                     (control as PictureBox).Tag = null;
                     (control as PictureBox).Controls.Clear();
@@ -623,9 +626,8 @@ namespace ZalreVex.Views.Menu.StoreMenu
                         {
                             var type = rb_Activate.Checked ? "S" : "W";
                             parameters.Add("item_status", type);
-                            // This step always sends the picker's time, whether or not the picker
-                            // is enabled.
-                            parameters.Add("buy_end_at", dtp_end_time.Value.ToString("HH:mm:ss"));
+                            // As in registration, a disabled picker sends null.
+                            parameters.Add("buy_end_at", dtp_end_time.Enabled ? dtp_end_time.Value.ToString("HH:mm:ss") : null);
                         }
                         break;
                     case STEP.S3:
@@ -993,6 +995,8 @@ namespace ZalreVex.Views.Menu.StoreMenu
             if (_uploadImages.Contains((pictureBox.Parent as PictureBox).Tag.ToString()))
             {
                 _uploadImages.Remove((pictureBox.Parent as PictureBox).Tag.ToString());
+                // Releases the picked file, which the Bitmap holds open.
+                (pictureBox.Parent as PictureBox).Image.Dispose();
             }
             else
             {
@@ -1128,7 +1132,7 @@ namespace ZalreVex.Views.Menu.StoreMenu
             {
                 if (flp_OptionList.Controls[index] is Item_Option)
                 {
-                    flp_OptionList.Controls.Remove(flp_OptionList.Controls[index]);
+                    flp_OptionList.Controls[index].Dispose();
                 }
             }
 
