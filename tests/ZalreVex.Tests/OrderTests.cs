@@ -66,7 +66,12 @@ namespace ZalreVex.Tests
                 Assert.Equal("310", (string)Order(delivery)["order_group"][0]["status"]);
                 Press(Card(orders, pickup), "btn_Completed");
 
+                // The re-requested courier's countdown stops when the tab change takes its card away.
+                Ui.Click(orders, "btn_receipt");
+                var countdown = Ui.Field<System.Windows.Forms.Timer>(Lines<Delivery_Status>(Card(orders, delivery)).Single(), "timer");
+                Assert.True(countdown.Enabled);
                 Ui.Click(orders, "btn_complete");
+                Assert.False(countdown.Enabled);
                 Ui.Field<ComboBox>(orders, "cb_CompleteFilter").SelectedValue = "take";
                 Ui.Call(orders, "cb_Filter_SelectionChangeCommitted", null, EventArgs.Empty);
                 Assert.Contains(pickup, Cards(orders).Select(c => c.OrderId));

@@ -99,7 +99,9 @@ namespace ZalreVex.Views.Menu
 
         private void GetPrintList()
         {
-            // Cleared first so reloading after an add or edit does not duplicate buttons.
+            // Cleared first so reloading after an add or edit does not duplicate buttons; the old
+            // buttons are disposed.
+            flp_PrintList.Controls.Cast<Control>().ToList().ForEach(control => control.Dispose());
             flp_PrintList.Controls.Clear();
 
             foreach (DataRow dr in Preference.GetPrinter().Rows)

@@ -30,6 +30,8 @@ namespace ZalreVex.Views.Components.Order
             // This is a Windows Forms timer, so Tick runs on the UI thread and can set labels
             // directly.
             timer.Interval = 10000;
+            // The card goes when the order list reloads: its countdown must stop with it.
+            Disposed += (sender, e) => timer.Dispose();
         }
 
         public int Status { get; set; }
