@@ -248,8 +248,8 @@ namespace ZalreVex.Controllers
         }
 
         /// <summary>
-        /// Any close of the current socket reports disconnected; a close disposes the closed socket.
-        /// Unless the reason is one of the two strings checked below, it reconnects after
+        /// Any close of the current socket reports disconnected; every close disposes the closed
+        /// socket. Unless the reason is one of the two strings checked below, it reconnects after
         /// reconnectPeriod seconds on this event thread.
         /// </summary>
         void OnSocketClosed(object sender, EventArgs e)

@@ -239,8 +239,8 @@ namespace ZalreVex.Utils
 
         /// <summary>
         /// Returns the URL unchanged for a null or empty table; otherwise appends "?k=v&amp;k=v",
-        /// URL-encoded, e.g. {a:1,b:"x&amp;y"} gives "url?a=1&amp;b=x%26y" in hash order. A null value
-        /// gives "k=".
+        /// URL-encoded, e.g. {a:1,b:"x&amp;y"} gives "url?a=1&amp;b=x%26y" in hash order. A null
+        /// value gives "k=".
         /// </summary>
         public static string getRequestUrlAndParameter(string Url, Hashtable parameter)
         {
