@@ -217,15 +217,15 @@ namespace ZalreVex.Views.Menu.StoreMenu
                 // An empty or unparsable shop setting leaves MinValue. DateTimePicker cannot hold
                 // MinValue, so the picker is parked at FromOADate(0) and disabled. RegistItem then
                 // sends buy_end_at as null.
-                DateTime.TryParse(Preference.GetShop("buy_end_at"), out DateTime licenseExpireDate);
-                if (licenseExpireDate == DateTime.MinValue)
+                DateTime.TryParse(Preference.GetShop("buy_end_at"), out DateTime buyEndAt);
+                if (buyEndAt == DateTime.MinValue)
                 {
                     dtp_end_time.Value = DateTime.FromOADate(0);
                     dtp_end_time.Enabled = false;
                 }
                 else
                 {
-                    dtp_end_time.Value = licenseExpireDate;
+                    dtp_end_time.Value = buyEndAt;
                     dtp_end_time.Enabled = true;
                 }
 
@@ -299,15 +299,15 @@ namespace ZalreVex.Views.Menu.StoreMenu
 
                                 // This uses the same fallback as registration. An empty or
                                 // unparsable end time disables the picker.
-                                DateTime.TryParse(item.data.buy_end_at, out DateTime licenseExpireDate);
-                                if (licenseExpireDate == DateTime.MinValue)
+                                DateTime.TryParse(item.data.buy_end_at, out DateTime buyEndAt);
+                                if (buyEndAt == DateTime.MinValue)
                                 {
                                     dtp_end_time.Value = DateTime.FromOADate(0);
                                     dtp_end_time.Enabled = false;
                                 }
                                 else
                                 {
-                                    dtp_end_time.Value = licenseExpireDate;
+                                    dtp_end_time.Value = buyEndAt;
                                     dtp_end_time.Enabled = true;
                                 }
                             }
