@@ -468,11 +468,11 @@ namespace ZalreVex.Views.Menu.StoreMenu
             Label[] steps = { lb_Step1, lb_Step2, lb_Step3, lb_Step4, lb_Step5 };
             STEP step = (STEP)Array.IndexOf(steps, sender);
 
-            if ((int)step < (int)CurrentStep)
+            if (step < CurrentStep)
             {
                 CurrentStep = step;
             }
-            else if ((int)step > (int)CurrentStep)
+            else if (step > CurrentStep)
             {
                 MetroMessageBox.Show(TopLevelControl, "다음단계로 이동하시려면 [다음] 버튼을 사용해주세요.", "알림", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
@@ -756,8 +756,6 @@ namespace ZalreVex.Views.Menu.StoreMenu
         /// </summary>
         private bool InputValidation()
         {
-            bool bReturn = true;
-
             switch (CurrentStep)
             {
                 case STEP.S1:
@@ -917,7 +915,7 @@ namespace ZalreVex.Views.Menu.StoreMenu
                     }
                     break;
             }
-            return bReturn;
+            return true;
         }
 
         private void btn_Completed_Click(object sender, EventArgs e)
