@@ -55,11 +55,11 @@ namespace ZalreVex.Views.Menu.StoreMenu
         {
             // Submission is blocked while any cart item has IsEndTime false, and focus moves to
             // the first such item so staff can fix its sale end time.
-            var valid_item = pnl_List.Controls.OfType<Item_Store>().Where(item => !item.IsEndTime);
-            if (valid_item.Count() > 0)
+            var ended_items = pnl_List.Controls.OfType<Item_Store>().Where(item => !item.IsEndTime);
+            if (ended_items.Count() > 0)
             {
                 MetroMessageBox.Show(this.TopLevelControl, "판매종료시간을 확인하세요.", "알림", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                valid_item.FirstOrDefault().Focus();
+                ended_items.FirstOrDefault().Focus();
                 return;
             }
 
