@@ -51,7 +51,7 @@ namespace ZalreVex.Views.Menu.StoreMenu {
                     var cartList = new Store_Regist_CartList();
                     cartList.TopLevel = false;
                     cartList.Dock = DockStyle.Fill;
-                    cartList.ShowPrevPage += Carlist_ShowPrevPage;
+                    cartList.ShowPrevPage += CartList_ShowPrevPage;
                     pnl_Regist.Controls.Add(cartList);
                 }
             }
@@ -64,7 +64,7 @@ namespace ZalreVex.Views.Menu.StoreMenu {
             this.Hide();
             this.Show();
         }
-        private void Carlist_ShowPrevPage(object sender, EventArgs e) {
+        private void CartList_ShowPrevPage(object sender, EventArgs e) {
             FunctionSummaryEvent();
             ChangePage(_prevPage);
         }
