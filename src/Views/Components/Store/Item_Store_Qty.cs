@@ -68,23 +68,23 @@ namespace ZalreVex.Views.Components.Store
         private void btn_Down_Click(object sender, EventArgs e)
         {
             // If the text fails Util.ValidDecimal or does not fit an int, the click does nothing.
-            if (Util.ValidDecimal(tb_Quantity.Text) && int.TryParse(tb_Quantity.Text, out int dirty))
+            if (Util.ValidDecimal(tb_Quantity.Text) && int.TryParse(tb_Quantity.Text, out int qty))
             {
                 // The minus button stops at 1. For example, 2 becomes 1, while 1 and 0 stay as
                 // they are.
-                if (dirty > 1)
+                if (qty > 1)
                 {
-                    this.tb_Quantity.Text = (dirty - 1).ToString();
+                    this.tb_Quantity.Text = (qty - 1).ToString();
                 }
             }
         }
 
         private void btn_Up_Click(object sender, EventArgs e)
         {
-            if (Util.ValidDecimal(tb_Quantity.Text) && int.TryParse(tb_Quantity.Text, out int dirty))
+            if (Util.ValidDecimal(tb_Quantity.Text) && int.TryParse(tb_Quantity.Text, out int qty))
             {
                 // No upper limit is applied here.
-                this.tb_Quantity.Text = (dirty + 1).ToString();
+                this.tb_Quantity.Text = (qty + 1).ToString();
             }
         }
 
