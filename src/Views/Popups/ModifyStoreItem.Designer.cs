@@ -457,7 +457,7 @@ namespace ZalreVex.Views.Popups
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Style = MetroFramework.MetroColorStyle.Red;
             this.Text = "상품 수정";
-            this.Load += new System.EventHandler(this.GoodsModify_Load);
+            this.Load += new System.EventHandler(this.ModifyStoreItem_Load);
             ((System.ComponentModel.ISupportInitialize)(this.pb_Image4)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pb_Image3)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pb_Image2)).EndInit();

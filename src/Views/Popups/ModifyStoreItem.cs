@@ -52,7 +52,7 @@ namespace ZalreVex.Views.Popups
             InitializeComponent();
         }
 
-        private void GoodsModify_Load(object sender, EventArgs e)
+        private void ModifyStoreItem_Load(object sender, EventArgs e)
         {
             // Cleared on each load, so pending uploads and deletions only cover this opening of
             // the form.
