@@ -19,10 +19,10 @@ namespace ZalreVex.Views.Popups
             get
             {
                 CreateParams createParams = base.CreateParams;
-                // 33554432 is WS_EX_COMPOSITED (0x02000000), so Windows paints the form and all
+                // 0x02000000 is WS_EX_COMPOSITED, so Windows paints the form and all
                 // its children double-buffered, which cuts flicker when the auto-sized label and
                 // panel redraw.
-                createParams.ExStyle |= 33554432;
+                createParams.ExStyle |= 0x02000000;
                 return createParams;
             }
         }
