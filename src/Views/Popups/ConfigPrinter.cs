@@ -64,31 +64,31 @@ namespace ZalreVex.Views.Popups
             // Assigning a value that is not among the items leaves no selection, so the getter
             // then returns null. This happens when a stored port is no longer reported by the
             // system.
-            set => cb_Port.SelectedItem = (object)value;
+            set => cb_Port.SelectedItem = value;
         }
 
         public string Baudrate
         {
             get => cb_Baudrate.SelectedItem?.ToString();
-            set => cb_Baudrate.SelectedItem = (object)value;
+            set => cb_Baudrate.SelectedItem = value;
         }
 
         public string Numberofprint
         {
             get => cb_Numberofprint.SelectedItem?.ToString();
-            set => cb_Numberofprint.SelectedItem = (object)value;
+            set => cb_Numberofprint.SelectedItem = value;
         }
 
         public string PaperSize
         {
             get => cb_PaperSize.SelectedItem?.ToString();
-            set => cb_PaperSize.SelectedItem = (object)value;
+            set => cb_PaperSize.SelectedItem = value;
         }
 
         public string LineFeed
         {
             get => cb_LineFeed.SelectedItem?.ToString();
-            set => cb_LineFeed.SelectedItem = (object)value;
+            set => cb_LineFeed.SelectedItem = value;
         }
 
         public ConfigPrinter()
@@ -98,19 +98,19 @@ namespace ZalreVex.Views.Popups
             // that moment. A device attached later will not appear until the dialog is reopened.
             this.cb_Port.Items.Clear();
             foreach (string portName in SerialPort.GetPortNames())
-                this.cb_Port.Items.Add((object)portName);
+                this.cb_Port.Items.Add(portName);
         }
 
         private void lb_Save_Click(object sender, EventArgs e)
         {
             if (string.IsNullOrEmpty(this.PrinterName))
             {
-                int num = (int)MetroFramework.MetroMessageBox.Show((Form)this.TopLevelControl, "프린터명을 입력해주세요.", "알림", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MetroFramework.MetroMessageBox.Show(this.TopLevelControl, "프린터명을 입력해주세요.", "알림", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 this.tb_PrinterName.Focus();
             }
             else if (string.IsNullOrEmpty(this.PortName))
             {
-                int num = (int)MetroFramework.MetroMessageBox.Show((Form)this.TopLevelControl, "포트번호를 선택해주세요.", "알림", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MetroFramework.MetroMessageBox.Show(this.TopLevelControl, "포트번호를 선택해주세요.", "알림", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 this.cb_Port.Focus();
             }
             else
@@ -121,39 +121,39 @@ namespace ZalreVex.Views.Popups
         {
           {
             "is_use",
-            (object) this.IsUse.ToString()
+            this.IsUse.ToString()
           },
           {
             "printer_name",
-            (object) this.PrinterName
+            this.PrinterName
           },
           {
             "port",
-            (object) this.PortName
+            this.PortName
           },
           {
             "baudrate",
-            (object) this.Baudrate
+            this.Baudrate
           },
           {
             "number_of_print",
-            (object) this.Numberofprint
+            this.Numberofprint
           },
           {
             "paper_size",
-            (object) this.PaperSize
+            this.PaperSize
           },
           {
             "line_feed",
-            (object) this.LineFeed
+            this.LineFeed
           }
         };
                 // The id is sent only when editing an existing printer. With no id,
                 // Preference.SetPrinter receives a dictionary without that key.
                 if (!string.IsNullOrEmpty(this.Id))
-                    dictionary.Add("id", (object)this.Id);
+                    dictionary.Add("id", this.Id);
                 Preference.SetPrinter(dictionary);
-                int num = (int)MetroFramework.MetroMessageBox.Show((Form)this.TopLevelControl, "저장되었습니다.", "알림", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MetroFramework.MetroMessageBox.Show(this.TopLevelControl, "저장되었습니다.", "알림", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 // Saving closes through the same path as the close label, so the caller gets
                 // DialogResult.OK either way.
                 this.lb_Close_Click(sender, e);
@@ -178,13 +178,13 @@ namespace ZalreVex.Views.Popups
                 using (SerialPort serialPort = new SerialPort(this.cb_Port.SelectedItem?.ToString()))
                 {
                     serialPort.Open();
-                    int num = (int)MetroFramework.MetroMessageBox.Show((Form)this.TopLevelControl, "해당포트는 정상적으로 사용 가능합니다.", "알림", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MetroFramework.MetroMessageBox.Show(this.TopLevelControl, "해당포트는 정상적으로 사용 가능합니다.", "알림", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     serialPort.Close();
                 }
             }
             catch (Exception ex)
             {
-                int num = (int)MetroFramework.MetroMessageBox.Show((Form)this.TopLevelControl, ex.Message, "알림", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MetroFramework.MetroMessageBox.Show(this.TopLevelControl, ex.Message, "알림", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
 
@@ -209,7 +209,7 @@ namespace ZalreVex.Views.Popups
 
         private void btn_Remove_Click(object sender, EventArgs e)
         {
-            if (MetroFramework.MetroMessageBox.Show((Form)this.TopLevelControl, "'" + this.PrinterName + "' 프린터를 제거하시겠습니까?", "알림", MessageBoxButtons.YesNo, MessageBoxIcon.Hand) != DialogResult.Yes)
+            if (MetroFramework.MetroMessageBox.Show(this.TopLevelControl, "'" + this.PrinterName + "' 프린터를 제거하시겠습니까?", "알림", MessageBoxButtons.YesNo, MessageBoxIcon.Hand) != DialogResult.Yes)
                 return;
             // Removal runs only after the user confirms with Yes; any other answer leaves the
             // settings and the dialog unchanged.
@@ -230,8 +230,8 @@ namespace ZalreVex.Views.Popups
             catch (Exception ex)
             {
                 // Only the message is logged, so the stack trace is not kept.
-                this.log.Error((object)ex.Message);
-                int num = (int)MetroFramework.MetroMessageBox.Show((Form)this.TopLevelControl, ex.Message, "알림", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                this.log.Error(ex.Message);
+                MetroFramework.MetroMessageBox.Show(this.TopLevelControl, ex.Message, "알림", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
 
@@ -292,9 +292,9 @@ namespace ZalreVex.Views.Popups
             this.cb_Port.TabIndex = 1;
             this.cb_Port.UseSelectable = true;
             this.panel1.BackColor = Color.FromArgb(242, 242, 242);
-            this.panel1.Controls.Add((Control)this.lb_Save);
-            this.panel1.Controls.Add((Control)this.lb_Close);
-            this.panel1.Controls.Add((Control)this.metroLabel5);
+            this.panel1.Controls.Add(this.lb_Save);
+            this.panel1.Controls.Add(this.lb_Close);
+            this.panel1.Controls.Add(this.metroLabel5);
             this.panel1.Dock = DockStyle.Bottom;
             this.panel1.Location = new Point(0, 430);
             this.panel1.Name = "panel1";
@@ -344,11 +344,11 @@ namespace ZalreVex.Views.Popups
             this.cb_Baudrate.ItemHeight = 31;
             this.cb_Baudrate.Items.AddRange(new object[5]
             {
-         (object) "9600",
-         (object) "19200",
-         (object) "38400",
-         (object) "57600",
-         (object) "115200"
+         "9600",
+         "19200",
+         "38400",
+         "57600",
+         "115200"
             });
             this.cb_Baudrate.Location = new Point(201, 215);
             this.cb_Baudrate.Name = "cb_Baudrate";
@@ -370,9 +370,9 @@ namespace ZalreVex.Views.Popups
             this.cb_Numberofprint.ItemHeight = 31;
             this.cb_Numberofprint.Items.AddRange(new object[3]
             {
-         (object) "1",
-         (object) "2",
-         (object) "3"
+         "1",
+         "2",
+         "3"
             });
             this.cb_Numberofprint.Location = new Point(201, 268);
             this.cb_Numberofprint.Name = "cb_Numberofprint";
@@ -394,8 +394,8 @@ namespace ZalreVex.Views.Popups
             this.cb_PaperSize.ItemHeight = 31;
             this.cb_PaperSize.Items.AddRange(new object[2]
             {
-         (object) "57mm",
-         (object) "79mm"
+         "57mm",
+         "79mm"
             });
             this.cb_PaperSize.Location = new Point(201, 321);
             this.cb_PaperSize.Name = "cb_PaperSize";
@@ -502,11 +502,11 @@ namespace ZalreVex.Views.Popups
             this.cb_LineFeed.ItemHeight = 31;
             this.cb_LineFeed.Items.AddRange(new object[5]
             {
-         (object) "0",
-         (object) "5",
-         (object) "10",
-         (object) "15",
-         (object) "20"
+         "0",
+         "5",
+         "10",
+         "15",
+         "20"
             });
             this.cb_LineFeed.Location = new Point(201, 374);
             this.cb_LineFeed.Name = "cb_LineFeed";
@@ -526,25 +526,25 @@ namespace ZalreVex.Views.Popups
             this.AutoScaleMode = AutoScaleMode.None;
             this.ClientSize = new Size(640, 480);
             this.ControlBox = false;
-            this.Controls.Add((Control)this.btn_Remove);
-            this.Controls.Add((Control)this.tb_PrinterName);
-            this.Controls.Add((Control)this.btn_Check);
-            this.Controls.Add((Control)this.btn_Print);
-            this.Controls.Add((Control)this.tg_Use);
-            this.Controls.Add((Control)this.label7);
-            this.Controls.Add((Control)this.label4);
-            this.Controls.Add((Control)this.label3);
-            this.Controls.Add((Control)this.label2);
-            this.Controls.Add((Control)this.label6);
-            this.Controls.Add((Control)this.label5);
-            this.Controls.Add((Control)this.label1);
-            this.Controls.Add((Control)this.panel1);
-            this.Controls.Add((Control)this.cb_LineFeed);
-            this.Controls.Add((Control)this.cb_PaperSize);
-            this.Controls.Add((Control)this.cb_Numberofprint);
-            this.Controls.Add((Control)this.cb_Baudrate);
-            this.Controls.Add((Control)this.cb_Port);
-            this.Controls.Add((Control)this.lb_Title);
+            this.Controls.Add(this.btn_Remove);
+            this.Controls.Add(this.tb_PrinterName);
+            this.Controls.Add(this.btn_Check);
+            this.Controls.Add(this.btn_Print);
+            this.Controls.Add(this.tg_Use);
+            this.Controls.Add(this.label7);
+            this.Controls.Add(this.label4);
+            this.Controls.Add(this.label3);
+            this.Controls.Add(this.label2);
+            this.Controls.Add(this.label6);
+            this.Controls.Add(this.label5);
+            this.Controls.Add(this.label1);
+            this.Controls.Add(this.panel1);
+            this.Controls.Add(this.cb_LineFeed);
+            this.Controls.Add(this.cb_PaperSize);
+            this.Controls.Add(this.cb_Numberofprint);
+            this.Controls.Add(this.cb_Baudrate);
+            this.Controls.Add(this.cb_Port);
+            this.Controls.Add(this.lb_Title);
             this.Name = nameof(ConfigPrinter);
             this.Padding = new Padding(0, 40, 0, 0);
             this.Resizable = false;
