@@ -232,8 +232,7 @@ namespace ZalreVex.Views.Components.Order
             {
                 if (ts > TimeSpan.Zero)
                 {
-                    TimeSpan t = TimeSpan.FromSeconds(1);
-                    ts = ts.Subtract(t);
+                    ts = ts.Subtract(TimeSpan.FromSeconds(1));
                     lb_ApproveMessage2.Text = string.Format("{0:D2}:{1:D2}", ts.Minutes, ts.Seconds);
                 }
                 else
@@ -245,20 +244,20 @@ namespace ZalreVex.Views.Components.Order
 
         private void btn_OrderConfirm_Click(object sender, EventArgs e)
         {
-            JObject responseJson = new JObject();
+            JObject requestJson = new JObject();
 
-            var orderGroups = pnl_ContentList.Controls.OfType<Item_Orders_Item>();
-            IEnumerable<int> confirmedOrderItemIds = orderGroups.Where(x => string.IsNullOrEmpty(x.RejectCode)).Select(x => x.Id);
+            var orderItems = pnl_ContentList.Controls.OfType<Item_Orders_Item>();
+            IEnumerable<int> confirmedOrderItemIds = orderItems.Where(x => string.IsNullOrEmpty(x.RejectCode)).Select(x => x.Id);
 
-            responseJson["confirm"] = new JArray(confirmedOrderItemIds);
-            IEnumerable<JObject> declinedOrderItemIds = orderGroups.Where(x => !string.IsNullOrEmpty(x.RejectCode)).Select(x => JObject.FromObject(new
+            requestJson["confirm"] = new JArray(confirmedOrderItemIds);
+            IEnumerable<JObject> declinedOrderItems = orderItems.Where(x => !string.IsNullOrEmpty(x.RejectCode)).Select(x => JObject.FromObject(new
             {
                 id = x.Id,
                 qty = x.Qty,
                 reason_code = x.RejectCode
             }));
 
-            responseJson["decline"] = new JArray(declinedOrderItemIds);
+            requestJson["decline"] = new JArray(declinedOrderItems);
 
             if (Order.pickup_type.Equals("D") && confirmedOrderItemIds.Count() > 0)
             {
@@ -268,7 +267,7 @@ namespace ZalreVex.Views.Components.Order
                         TopLevelControl.Location.Y + TopLevelControl.Height / 2 - deliveryPickup.Height / 2);
 
                     if (deliveryPickup.ShowDialog() == DialogResult.OK)
-                        responseJson["pickup_expected_time"] = Convert.ToInt32(deliveryPickup.Tag);
+                        requestJson["pickup_expected_time"] = Convert.ToInt32(deliveryPickup.Tag);
                     else
                         return;
                 }
@@ -283,7 +282,7 @@ namespace ZalreVex.Views.Components.Order
             Progress.ShowSplashScreen(TopLevelControl);
             try
             {
-                var response = HttpService.doHttpPutRequestJson(Common.API_STORE_ORDERS_ITEMS.Replace("{id}", OrderId.ToString()), responseJson);
+                var response = HttpService.doHttpPutRequestJson(Common.API_STORE_ORDERS_ITEMS.Replace("{id}", OrderId.ToString()), requestJson);
                 var result = Util.ResponseValidation(sender, response);
                 if (result == "S0000" || result == "S0002")
                 {
