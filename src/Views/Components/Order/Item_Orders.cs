@@ -313,9 +313,9 @@ namespace ZalreVex.Views.Components.Order
 
         protected override void WndProc(ref Message m)
         {
-            if (m.Msg == 132)
+            if (m.Msg == WindowHelper.WM_NCHITTEST)
             {
-                m.Result = (IntPtr)(-1);
+                m.Result = (IntPtr)WindowHelper.HTTRANSPARENT;
                 return;
             }
             base.WndProc(ref m);

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using ZalreVex.Utils;
 using ZalreVex.Views.Popups;
 
 namespace ZalreVex.Views.Components.Order
@@ -86,9 +87,9 @@ namespace ZalreVex.Views.Components.Order
         {
             // WM_NCHITTEST answered with HTTRANSPARENT: drags reach the list for scrolling; the
             // button keeps its clicks.
-            if (m.Msg == 0x84)
+            if (m.Msg == WindowHelper.WM_NCHITTEST)
             {
-                m.Result = (IntPtr)(-1);
+                m.Result = (IntPtr)WindowHelper.HTTRANSPARENT;
                 return;
             }
             base.WndProc(ref m);
