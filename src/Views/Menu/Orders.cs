@@ -38,7 +38,7 @@ namespace ZalreVex.Views.Menu
                             // 초기화
                         SetControls();
 
-                        var parentObj = new Dictionary<OrderStatus, MetroFramework.Controls.MetroTile>
+                        var statusTiles = new Dictionary<OrderStatus, MetroFramework.Controls.MetroTile>
                         {
                             {OrderStatus.STANDBY, btn_standby },
                             {OrderStatus.RECEIPT, btn_receipt },
@@ -46,7 +46,7 @@ namespace ZalreVex.Views.Menu
                         };
 
                         // Only the tile for the new status is drawn red.
-                        SetButtonStyle(parentObj[value]);
+                        SetButtonStyle(statusTiles[value]);
 
                         SetSummary();
                     }));
@@ -56,14 +56,14 @@ namespace ZalreVex.Views.Menu
                     pnl_List.Controls.Clear();
                     SetControls();
 
-                    var parentObj = new Dictionary<OrderStatus, MetroFramework.Controls.MetroTile>
+                    var statusTiles = new Dictionary<OrderStatus, MetroFramework.Controls.MetroTile>
                     {
                         {OrderStatus.STANDBY, btn_standby },
                         {OrderStatus.RECEIPT, btn_receipt },
                         {OrderStatus.COMPLETE, btn_complete },
                     };
 
-                    SetButtonStyle(parentObj[value]);
+                    SetButtonStyle(statusTiles[value]);
                     SetSummary();
                 }
 
@@ -142,7 +142,7 @@ namespace ZalreVex.Views.Menu
 
             try
             {
-                var parentObj = new Dictionary<OrderStatus, string>
+                var statusNames = new Dictionary<OrderStatus, string>
                 {
                     {OrderStatus.STANDBY, "standby" },
                     {OrderStatus.RECEIPT, "receipt" },
@@ -153,7 +153,7 @@ namespace ZalreVex.Views.Menu
                 // date_before is always today at request time.
                 var parameter = new Hashtable
                 {
-                    {"status", parentObj[_currentStatus]},
+                    {"status", statusNames[_currentStatus]},
                     {"page", page },
                     {"date_after", pnl_TopMenu.Visible ? cb_Date.SelectedValue : null },
                     {"date_before", pnl_TopMenu.Visible ? DateTime.Now.ToString("yyyy-MM-dd") : null },
@@ -173,19 +173,19 @@ namespace ZalreVex.Views.Menu
 
                         foreach (var order in responseData.data)
                         {
-                            var pdt = new Item_Orders
+                            var itemOrders = new Item_Orders
                             {
                                 OrderId = order.id,
                                 Status = _currentStatus
                             };
 
                             // Any change to one order refreshes the tab counts.
-                            pdt.Refreshed += Pdt_Refreshed;
+                            itemOrders.Refreshed += ItemOrders_Refreshed;
 
                             // 여기서 UI 컨트롤을 수정합니다
-                            pnl_List.Controls.Add(pdt);
+                            pnl_List.Controls.Add(itemOrders);
 
-                            pdt.Order = order;
+                            itemOrders.Order = order;
                         }
                     }
 
@@ -212,7 +212,7 @@ namespace ZalreVex.Views.Menu
         /// <summary>
         /// Re-reads only the counts. The list itself is not reloaded.
         /// </summary>
-        private void Pdt_Refreshed(object sender, EventArgs e)
+        private void ItemOrders_Refreshed(object sender, EventArgs e)
         {
             SetSummary();
         }
