@@ -44,7 +44,7 @@ namespace ZalreVex.Views.Menu
             tr_Volume.Value = AudioManager.GetSoundVolume();
 
             // 반복 알림 간격 세팅
-            _intervalList.Where((goods) => goods.Tag.ToString().Equals(Preference.GetPreference("notify_interval") ?? "15")).First().Checked = true;
+            _intervalList.Where((button) => button.Tag.ToString().Equals(Preference.GetPreference("notify_interval") ?? "15")).First().Checked = true;
 
             // 주문서 출력 프린터 목록 로딩
             GetPrintList();
