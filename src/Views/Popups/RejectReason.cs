@@ -44,7 +44,7 @@ namespace ZalreVex.Views.Popups
             InitializeComponent();
         }
 
-        private void DeclineReason_Load(object sender, EventArgs e)
+        private void RejectReason_Load(object sender, EventArgs e)
         {
             var rejectReasonList = Preference.GetSaladList("SHOP_REJECT_REASON");
             if (rejectReasonList != null && rejectReasonList.Rows.Count > 0)
@@ -164,7 +164,7 @@ namespace ZalreVex.Views.Popups
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Style = MetroFramework.MetroColorStyle.Red;
             this.Text = "거절 사유";
-            this.Load += new System.EventHandler(this.DeclineReason_Load);
+            this.Load += new System.EventHandler(this.RejectReason_Load);
             this.pnl_Buttons.ResumeLayout(false);
             this.ResumeLayout(false);
             this.PerformLayout();
