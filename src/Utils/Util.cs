@@ -20,10 +20,9 @@ namespace ZalreVex.Utils
         /// <param name="text"></param>
         public static bool ValidDecimal(string text)
         {
-            UInt64 result = 0;
             // Accepts only unsigned whole numbers within UInt64; signs, decimal points and empty
             // text return false.
-            return UInt64.TryParse(text, out result);
+            return UInt64.TryParse(text, out _);
         }
 
         public static void PlaySound(string fileName)
@@ -34,7 +33,7 @@ namespace ZalreVex.Utils
                 fileName = "default_sound.wav";
             }
 
-            using (SoundPlayer player = new SoundPlayer(Common.SOUND_PATH + $"{fileName}"))
+            using (SoundPlayer player = new SoundPlayer(Common.SOUND_PATH + fileName))
             {
                 try
                 {
