@@ -22,7 +22,7 @@ namespace ZalreVex.Utils
         /// <summary>
         /// nCmdShow values of ShowWindow / ShowWindowAsync.
         /// </summary>
-        public enum WIndow_Show
+        public enum WindowShow
         {
             HIDE = 0,
             NORMAL = 1,

@@ -502,7 +502,7 @@ namespace ZalreVex.Views
 
                 if (!hWnd.Equals(IntPtr.Zero))
                 {
-                    WindowHelper.ShowWindowAsync(hWnd, (int)WindowHelper.WIndow_Show.NORMAL);
+                    WindowHelper.ShowWindowAsync(hWnd, (int)WindowHelper.WindowShow.NORMAL);
                     WindowHelper.SetForegroundWindow(hWnd);
                 }
             }

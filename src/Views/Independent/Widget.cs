@@ -51,7 +51,7 @@ namespace ZalreVex.Views.Independent
 
             if (!hWnd.Equals(IntPtr.Zero))
             {
-                WindowHelper.ShowWindowAsync(hWnd, (int)WindowHelper.WIndow_Show.NORMAL);
+                WindowHelper.ShowWindowAsync(hWnd, (int)WindowHelper.WindowShow.NORMAL);
                 WindowHelper.SetForegroundWindow(hWnd);
             }
             // Main_Resize closes it too, but Mono raises no Resize when Main is restored.
