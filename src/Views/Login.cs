@@ -253,7 +253,7 @@ namespace ZalreVex.Views
 					using (var authForm = new Dialog.AuthMobile())
 					{
 						authForm.UserName = tb_username.Text;
-						authForm.PassWord = tb_password.Text;
+						authForm.Password = tb_password.Text;
 						authForm.Location = this.Location;
 
 						if (authForm.ShowDialog() == DialogResult.OK)

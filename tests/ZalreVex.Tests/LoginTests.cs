@@ -175,7 +175,7 @@ namespace ZalreVex.Tests
             var ui = new Ui();
             ui.Run(() =>
             {
-                using (var auth = new AuthMobile { UserName = "owner", PassWord = "owner1234" })
+                using (var auth = new AuthMobile { UserName = "owner", Password = "owner1234" })
                 {
                     auth.Show();
                     Ui.Field<Control>(auth, "tb_mobile").Text = "01011112222";

@@ -17,7 +17,7 @@ namespace ZalreVex.Views.Dialog {
             set { _userName = value; }
         }
         /// <summary>사용자 비밀번호</summary>
-        public string PassWord {
+        public string Password {
             get { return _password; }
             set { _password = value; }
         }
@@ -47,7 +47,7 @@ namespace ZalreVex.Views.Dialog {
                         return;
                     }
                 }
-                string responseBody = HttpService.doHttpPostRequest(Common.API_STORE_LOGIN_PASSWORD_INIT_VERIFY, new Hashtable() { { "username", this.UserName } ,{ "password", this.PassWord } ,{ "mobile", this.tb_mobile.Text } ,{ "code", this.tb_code.Text } ,{ "name", this.tb_name.Text } });
+                string responseBody = HttpService.doHttpPostRequest(Common.API_STORE_LOGIN_PASSWORD_INIT_VERIFY, new Hashtable() { { "username", this.UserName } ,{ "password", this.Password } ,{ "mobile", this.tb_mobile.Text } ,{ "code", this.tb_code.Text } ,{ "name", this.tb_name.Text } });
 
                 if (Util.ResponseValidation(this, responseBody) == "S0000") {
 
