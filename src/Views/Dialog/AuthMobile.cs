@@ -108,12 +108,12 @@ namespace ZalreVex.Views.Dialog {
         /// <summary>
         /// 인증 단계에 따라 row 3~7의 표시 여부를 바꿈
         /// </summary>
-        /// <param name="row">1: 초기화, 2: 회원, 3: 비회원</param>
-        private void VisibleVerify(int row) {
+        /// <param name="stage">1: 초기화, 2: 회원, 3: 비회원</param>
+        private void VisibleVerify(int stage) {
             this.tlp_phoneLogin.SuspendLayout();
-            this.tb_code.Visible = row != 1;
-            this.tb_name.Visible = row == 3;
-            if (row == 1) { //초기화
+            this.tb_code.Visible = stage != 1;
+            this.tb_name.Visible = stage == 3;
+            if (stage == 1) { //초기화
                 this.btn_Complete.Text = "인증번호 전송";
                 this.lb_expired.Text = "00:00";
                 this.tb_mobile.ResetText();
@@ -125,7 +125,7 @@ namespace ZalreVex.Views.Dialog {
                     this.tlp_phoneLogin.RowStyles[i].SizeType = SizeType.Absolute;
                     this.tlp_phoneLogin.RowStyles[i].Height = 0;
                 }
-            } else if (row == 2) {
+            } else if (stage == 2) {
                 this.btn_Complete.Text = "확인";
                 // Members see rows 3 to 5 only; rows 6 and 7 (name) stay hidden.
                 for (int i = 3; i <= 5; i++) {
@@ -135,7 +135,7 @@ namespace ZalreVex.Views.Dialog {
                     this.tlp_phoneLogin.RowStyles[i].SizeType = SizeType.Absolute;
                     this.tlp_phoneLogin.RowStyles[i].Height = 0;
                 }
-            } else if (row == 3) {
+            } else if (stage == 3) {
                 this.btn_Complete.Text = "확인";
                 for (int i = 3; i <= 7; i++) {
                     this.tlp_phoneLogin.RowStyles[i].SizeType = SizeType.AutoSize;
