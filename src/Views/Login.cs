@@ -316,7 +316,7 @@ namespace ZalreVex.Views
 					return;
 				}
 
-				string shop_id = "";
+				string profile_checked_at = "";
 				using (var selector = new Dialog.SelectShop())
 				{
 					selector.FromParent = this;
@@ -328,12 +328,12 @@ namespace ZalreVex.Views
 						Main_Logouted(this, EventArgs.Empty);
 						return;
 					}
-					// An empty shop id after selection leads to the password change and shop
-					// change dialogs before Main opens; cancelling either returns to this form.
-					shop_id = selector.Tag?.ToString();
+					// An empty profile_checked_at after selection leads to the password change and
+					// shop change dialogs before Main opens; cancelling either returns to this form.
+					profile_checked_at = selector.Tag?.ToString();
 				}
 
-				if (string.IsNullOrEmpty(shop_id))
+				if (string.IsNullOrEmpty(profile_checked_at))
 				{
 					using (var changePassword = new Dialog.ChangePassword())
 					{
