@@ -92,7 +92,7 @@ namespace ZalreVex.Views
 		{
 			// Only a Label sender (the close label) gets the confirmation prompt; other closes,
 			// including this.Close() after Main is cancelled, pass through.
-			if (sender as Control is Label)
+			if (sender is Label)
 			{
 				DialogResult result = MetroMessageBox.Show(this, "라스트오더 프로그램을 종료하시겠습니까?", "알림", MessageBoxButtons.YesNo, MessageBoxIcon.Hand);
 				// Environment.Exit ends the process at once, bypassing the remaining form-closing
