@@ -64,7 +64,7 @@ namespace ZalreVex.Views
             }
             set
             {
-                Dictionary<Type, ToolStripMenuItem> temp = new Dictionary<Type, ToolStripMenuItem>()
+                Dictionary<Type, ToolStripMenuItem> menuItems = new Dictionary<Type, ToolStripMenuItem>()
                 {
                     { typeof(Menu.Store), this.StoreToolStripMenuItem },
                     { typeof(Menu.Orders), this.OrdersToolStripMenuItem },
@@ -73,7 +73,7 @@ namespace ZalreVex.Views
                     { typeof(Menu.Config), this.ConfigToolStripMenuItem }
                 };
 
-                this.menuStrip_ItemClicked(this, new ToolStripItemClickedEventArgs(temp[value]));
+                this.menuStrip_ItemClicked(this, new ToolStripItemClickedEventArgs(menuItems[value]));
                 this.ShowMdiChild(value);
             }
         }
