@@ -142,7 +142,7 @@ namespace ZalreVex.Views
 
             try
             {
-                var deviceResponse = HttpService.doHttpPostRequestJson(Common.API_LOG_PATH + "de/", GetDeviceInfo());
+                HttpService.doHttpPostRequestJson(Common.API_LOG_PATH + "de/", GetDeviceInfo());
             }
             catch (WebException ex)
             {
