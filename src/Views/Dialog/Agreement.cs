@@ -116,18 +116,18 @@ namespace ZalreVex.Views.Dialog
         {
             // Keep this list in step with the codes sent in btn_Agree_Click.
             MetroCheckBox[] metroCheckBoxes = { cb_SIGNUP, cb_PRIVATE, cb_GEO, cb_SELLER };
-            bool tmp = true;
+            bool allChecked = true;
             foreach (var item in metroCheckBoxes)
             {
                 if (!item.Checked)
                 {
-                    tmp = false;
+                    allChecked = false;
                 }
             }
             // This flag is the only gate for the agree button, and it is recomputed from the four
             // boxes on every change. Unchecking one box clears it but leaves the select-all box
             // checked.
-            this._allChecked = tmp;
+            this._allChecked = allChecked;
         }
 
         //라스트오더 이용약관 보기
