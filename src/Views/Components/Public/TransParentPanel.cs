@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using ZalreVex.Utils;
 
 namespace ZalreVex.Views.Components.Public
 {
@@ -10,9 +11,9 @@ namespace ZalreVex.Views.Components.Public
         protected override void WndProc(ref Message m)
         {
             // WM_NCHITTEST answered with HTTRANSPARENT lets clicks reach the window underneath.
-            if (m.Msg == 0x84)
+            if (m.Msg == WindowHelper.WM_NCHITTEST)
             {
-                m.Result = (IntPtr)(-1);
+                m.Result = (IntPtr)WindowHelper.HTTRANSPARENT;
             }
             else
             {
