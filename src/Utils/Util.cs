@@ -98,26 +98,26 @@ namespace ZalreVex.Utils
         /// </summary>
         public static Tuple<string, string> GetTrackData(object control)
         {
-            string _control = "";
+            string _path = "";
             string _root = "";
             if (control is Control)
             {
-                Control _control_control = control as Control;
-                while (!(_control_control is Form) && !(_control_control is MetroFramework.Forms.MetroForm))
+                Control _current = control as Control;
+                while (!(_current is Form) && !(_current is MetroFramework.Forms.MetroForm))
                 {
-                    _control = _control_control.Name + (_control.Length > 0 ? "." : "") + _control;
-                    if (_control_control.Parent is null)
+                    _path = _current.Name + (_path.Length > 0 ? "." : "") + _path;
+                    if (_current.Parent is null)
                     {
                         break;
                     }
                     else
                     {
-                        _control_control = _control_control.Parent;
+                        _current = _current.Parent;
                     }
                 }
-                _root = _control_control?.Name;
+                _root = _current?.Name;
             }
-            return Tuple.Create(_control, _root);
+            return Tuple.Create(_path, _root);
         }
     }
 
