@@ -387,8 +387,8 @@ namespace ZalreVex.Views
 
         private void btn_Holiday_Click(object sender, EventArgs e)
         {
-            var _tracedata = Util.GetTrackData(sender);
-            CSharpAnalytics.AutoMeasurement.Client.TrackEvent(_tracedata.Item1, _tracedata.Item2);
+            var trackData = Util.GetTrackData(sender);
+            CSharpAnalytics.AutoMeasurement.Client.TrackEvent(trackData.Item1, trackData.Item2);
 
             var isHoliday = bool.Parse(Preference.GetShop("is_holiday"));
             if (MetroMessageBox.Show(this, $"오늘만 휴무 {(isHoliday ? "해제" : "설정")}하시겠습니까?", "알림", MessageBoxButtons.YesNo, MessageBoxIcon.Hand) == DialogResult.Yes)
