@@ -63,7 +63,7 @@ namespace ZalreVex.Views.Popups
             }
             // The cast assumes only MetroButtons are wired here; any other sender would give null
             // and fail on the next line.
-            SelectMinute = (sender as MetroButton);
+            SelectMinute = sender as MetroButton;
             SelectMinute.ForeColor = Color.FromArgb(9, 127, 255);
             SelectMinute.Style = MetroColorStyle.Blue;
         }
