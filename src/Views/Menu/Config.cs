@@ -90,7 +90,7 @@ namespace ZalreVex.Views.Menu
                 {
                     GetPrintList();
                 }
-            };
+            }
         }
 
         #endregion
@@ -143,7 +143,7 @@ namespace ZalreVex.Views.Menu
                         {
                             GetPrintList();
                         }
-                    };
+                    }
                 };
                 flp_PrintList.Controls.Add(button);
             }
