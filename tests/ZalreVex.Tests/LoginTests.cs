@@ -62,10 +62,6 @@ namespace ZalreVex.Tests
             Assert.Equal("True", permission);
         }
 
-        /// <summary>
-        /// S1011 sends the typed account through AuthMobile (Cancel returns to the login screen);
-        /// a mobile no member owns needs a name, then the typed password is set and Main opens.
-        /// </summary>
         /// <summary>처음으로 (로그아웃) in the start-up shop dialog logs out: the next start shows the login screen.</summary>
         [Fact]
         public void LoggingOutFromTheStartUpShopDialogShowsTheLoginScreen()
@@ -93,6 +89,10 @@ namespace ZalreVex.Tests
             Assert.True(string.IsNullOrEmpty(Preference.GetProfile("access_token")));
         }
 
+        /// <summary>
+        /// S1011 sends the typed account through AuthMobile (Cancel returns to the login screen);
+        /// a mobile no member owns needs a name, then the typed password is set and Main opens.
+        /// </summary>
         [Fact]
         public void AnAccountAwaitingInitIsCompletedByMobileAuthenticationThenMainOpens()
         {
