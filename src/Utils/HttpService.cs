@@ -251,7 +251,7 @@ namespace ZalreVex.Utils
             StringBuilder parameter_ = new StringBuilder();
             try
             {
-                IDictionaryEnumerator e = (parameter).GetEnumerator();
+                IDictionaryEnumerator e = parameter.GetEnumerator();
                 while (e.MoveNext())
                 {
                     if (parameter_.Length == 0)
@@ -279,7 +279,7 @@ namespace ZalreVex.Utils
             try
             {
                 StringBuilder parameters = new StringBuilder();
-                IDictionaryEnumerator e = (parameter).GetEnumerator();
+                IDictionaryEnumerator e = parameter.GetEnumerator();
                 while (e.MoveNext())
                 {
                     if (parameters.Length == 0)
