@@ -123,7 +123,7 @@ namespace ZalreVex.Views
             this.btn_Holiday.Enabled = bool.Parse(Preference.GetProfile("manage-today-all"));
             this.btn_Holiday.Text = bool.Parse(Preference.GetShop("is_holiday")) ? "오늘은 휴무" : "오늘만 휴무하기";
 
-            WebSocketController.Instance.ConnectedChanged += Instance_StatusChanged;
+            WebSocketController.Instance.ConnectedChanged += Instance_ConnectedChanged;
             WebSocketController.Instance.Refreshed += Instance_Refreshed;
             WebSocketController.Instance.OrderChanged += Instance_OrderChanged;
             WebSocketController.Instance.Init();
@@ -186,7 +186,7 @@ namespace ZalreVex.Views
             }
         }
 
-        private void Instance_StatusChanged(object sender, WebSocketEventArgs e)
+        private void Instance_ConnectedChanged(object sender, WebSocketEventArgs e)
         {
             if (this.IsDisposed)
             {
