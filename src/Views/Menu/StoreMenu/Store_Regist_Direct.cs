@@ -280,7 +280,7 @@ namespace ZalreVex.Views.Menu.StoreMenu
                                 SetTags();
                                 foreach (Item.Tag tag in item.data.tags)
                                 {
-                                    (cb_Category.CheckBoxItems[tag.name] as MetroFramework.Controls.CheckBoxComboBoxItem).Checked = true;
+                                    cb_Category.CheckBoxItems[tag.name].Checked = true;
                                 }
                             }
                             break;
