@@ -84,7 +84,7 @@ namespace ZalreVex.Views.Components.Store
         {
             // Shared by the price and stock boxes. Key 8 is Backspace, kept so digits can still be
             // deleted.
-            e.Handled = !(char.IsDigit(e.KeyChar) || e.KeyChar == 8); //숫자만 입력받이 설정
+            e.Handled = !(char.IsDigit(e.KeyChar) || e.KeyChar == Convert.ToChar(Keys.Back)); //숫자만 입력받이 설정
         }
     }
 }

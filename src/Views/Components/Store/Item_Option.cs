@@ -150,7 +150,7 @@ namespace ZalreVex.Views.Components.Store
             // Only digits and backspace (char 8) get through, so minus signs and decimal points
             // are rejected. The designer wires this handler to the stock box too, so both boxes
             // follow the same rule.
-            e.Handled = !char.IsDigit(e.KeyChar) && (e.KeyChar != 8);
+            e.Handled = !char.IsDigit(e.KeyChar) && e.KeyChar != Convert.ToChar(Keys.Back);
         }
 
         /// <summary>

@@ -1374,7 +1374,7 @@ namespace ZalreVex.Views.Menu.StoreMenu
         private void NumericTextbox_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Only Number, Backspace Key
-            e.Handled = !(char.IsDigit(e.KeyChar) || e.KeyChar == 8);
+            e.Handled = !(char.IsDigit(e.KeyChar) || e.KeyChar == Convert.ToChar(Keys.Back));
         }
     }
 }
