@@ -1346,7 +1346,7 @@ namespace ZalreVex.Views.Menu.StoreMenu
 
         private double RoundUp(double input, int places)
         {
-            double multiplier = Math.Pow(10, Convert.ToDouble(places));
+            double multiplier = Math.Pow(10, places);
             return Math.Ceiling(input * multiplier) / multiplier;
         }
 
