@@ -264,7 +264,7 @@ namespace ZalreVex.Views.Popups
                 // Minutes and seconds past the hour, taken mod 600 seconds. A non-zero result
                 // means the value is not on a 10-minute mark, as after a one-minute spin. It is
                 // then moved 10 minutes from the previous value, in the spin's direction.
-                if (((((dtMin.Minute * 60) + dtMin.Second) % 600) != 0))
+                if ((dtMin.Minute * 60 + dtMin.Second) % 600 != 0)
                 {
                     // Minute 59 means the spinner wrapped downward from :00, so it counts as a
                     // step back even though the value grew. It also goes back when the new value

@@ -62,7 +62,7 @@ namespace ZalreVex.Views.Components.Store
         {
             // Keys.Back converts to char 8, the same backspace value checked in Item_Option. The
             // Delete character is 127 (Keys.Delete would convert to '.').
-            if (!(Char.IsDigit(e.KeyChar)) && e.KeyChar != Convert.ToChar(Keys.Back) && e.KeyChar != 127) { e.Handled = true; }
+            if (!Char.IsDigit(e.KeyChar) && e.KeyChar != Convert.ToChar(Keys.Back) && e.KeyChar != 127) { e.Handled = true; }
         }
 
         private void btn_Down_Click(object sender, EventArgs e)
