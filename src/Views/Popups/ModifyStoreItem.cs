@@ -286,7 +286,7 @@ namespace ZalreVex.Views.Popups
                     if (this.dtp_EndTime_Regist.Value.TimeOfDay < DateTime.Now.TimeOfDay)
                     {
                         MetroMessageBox.Show(this.TopLevelControl, "판매종료일은 현재 시간 이후로만 설정이 가능합니다.", "알림", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                        this.dtp_EndTime_Regist.Value = RoundUp(System.DateTime.Now.AddMinutes(60), TimeSpan.FromMinutes(10));
+                        this.dtp_EndTime_Regist.Value = RoundUp(DateTime.Now.AddMinutes(60), TimeSpan.FromMinutes(10));
                         // After 23:00 the hour ahead is tomorrow.
                         this.dtp_EndDate_Regist.Value = this.dtp_EndTime_Regist.Value;
                     }
@@ -343,18 +343,18 @@ namespace ZalreVex.Views.Popups
             {
                 if (this.dtp_EndTime_Regist.Value.TimeOfDay < DateTime.Now.TimeOfDay)
                 {
-                    this.dtp_EndTime_Regist.Value = RoundUp(System.DateTime.Now.AddMinutes(60), TimeSpan.FromMinutes(10));
+                    this.dtp_EndTime_Regist.Value = RoundUp(DateTime.Now.AddMinutes(60), TimeSpan.FromMinutes(10));
                     this.dtp_EndDate_Regist.Value = this.dtp_EndTime_Regist.Value;
                 }
             }
         }
 
-        private System.DateTime RoundUp(System.DateTime dt, System.TimeSpan d)
+        private DateTime RoundUp(DateTime dt, TimeSpan d)
         {
             // Rounds dt up to the next multiple of d, keeping its Kind. With d = 10 minutes,
             // 14:03:20 becomes 14:10:00, and 14:10:00 is left as it is. It also stores the result
             // in mPrevDate, so the time handler treats it as the last accepted value.
-            mPrevDate = new System.DateTime((dt.Ticks + d.Ticks - 1) / d.Ticks * d.Ticks, dt.Kind);
+            mPrevDate = new DateTime((dt.Ticks + d.Ticks - 1) / d.Ticks * d.Ticks, dt.Kind);
             return mPrevDate;
         }
 

@@ -998,7 +998,7 @@ namespace ZalreVex.Views.Menu.StoreMenu
             }
             else
             {
-                _deleteImages.Add(System.Convert.ToInt32((pictureBox.Parent as PictureBox).Tag));
+                _deleteImages.Add(Convert.ToInt32((pictureBox.Parent as PictureBox).Tag));
             }
 
             (pictureBox.Parent as PictureBox).Image = null;
@@ -1112,7 +1112,7 @@ namespace ZalreVex.Views.Menu.StoreMenu
             }
             else
             {
-                _deleteOptions.Add(System.Convert.ToInt32((sender as Item_Option).Tag));
+                _deleteOptions.Add(Convert.ToInt32((sender as Item_Option).Tag));
             }
         }
 
@@ -1249,7 +1249,7 @@ namespace ZalreVex.Views.Menu.StoreMenu
             }
             else
             {
-                _deleteExtras.Add(System.Convert.ToInt32((sender as Item_Extra).Tag));
+                _deleteExtras.Add(Convert.ToInt32((sender as Item_Extra).Tag));
             }
         }
 
