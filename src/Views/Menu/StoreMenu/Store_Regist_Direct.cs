@@ -318,16 +318,16 @@ namespace ZalreVex.Views.Menu.StoreMenu
                                 // images[0..4], whatever order the designer added them in. A
                                 // server image's Tag is its numeric id, while a newly picked
                                 // image's Tag is its file path.
-                                foreach (var value in pnl_S3.Controls.OfType<PictureBox>().OrderBy(i => i.Name).Select((value, index) => new { index, value }))
+                                foreach (var slot in pnl_S3.Controls.OfType<PictureBox>().OrderBy(i => i.Name).Select((value, index) => new { index, value }))
                                 {
-                                    value.value.Controls.Clear();
+                                    slot.value.Controls.Clear();
                                     // Slots beyond the number of server images are emptied.
-                                    if (item.data.images.Count - 1 >= value.index)
+                                    if (item.data.images.Count - 1 >= slot.index)
                                     {
                                         // The thumbnail is loaded over http instead of https, and
                                         // it loads in the background.
-                                        value.value.LoadAsync(item.data.images[value.index].thumbnail.Replace("https:", "http:"));
-                                        value.value.Tag = item.data.images[value.index].id;
+                                        slot.value.LoadAsync(item.data.images[slot.index].thumbnail.Replace("https:", "http:"));
+                                        slot.value.Tag = item.data.images[slot.index].id;
 
                                         var deleteButton = new PictureBox();
                                         deleteButton.Size = new Size(24, 24);
@@ -335,12 +335,12 @@ namespace ZalreVex.Views.Menu.StoreMenu
                                         deleteButton.BackColor = Color.Transparent;
                                         deleteButton.Click += DeleteButton_Click;
 
-                                        value.value.Controls.Add(deleteButton);
+                                        slot.value.Controls.Add(deleteButton);
                                     }
                                     else
                                     {
-                                        value.value.Image = null;
-                                        value.value.Tag = null;
+                                        slot.value.Image = null;
+                                        slot.value.Tag = null;
                                     }
                                 }
 
@@ -536,25 +536,25 @@ namespace ZalreVex.Views.Menu.StoreMenu
                 #region Get Option
                 // The index is taken before filtering, so each key keeps the row's position among
                 // all rows. When the toggle is off, every row is hidden and no options are sent.
-                foreach (var value in flp_OptionList.Controls.OfType<Item_Option>().Select((value, index) => new { index, value }).Where(c => c.value.Visible == true))
+                foreach (var row in flp_OptionList.Controls.OfType<Item_Option>().Select((value, index) => new { index, value }).Where(c => c.value.Visible == true))
                 {
-                    parameters.Add($"options[{value.index}]", new Hashtable
+                    parameters.Add($"options[{row.index}]", new Hashtable
                     {
-                        { "name",  value.value.OptionName},
-                        { "price", value.value.OptionPrice},
-                        { "qty", value.value.OptionQty}
+                        { "name",  row.value.OptionName},
+                        { "price", row.value.OptionPrice},
+                        { "qty", row.value.OptionQty}
                     });
                 }
                 #endregion
 
                 #region Get Extra
-                foreach (var value in flp_ExtraList.Controls.OfType<Item_Extra>().Select((value, index) => new { index, value }).Where(c => c.value.Visible == true))
+                foreach (var row in flp_ExtraList.Controls.OfType<Item_Extra>().Select((value, index) => new { index, value }).Where(c => c.value.Visible == true))
                 {
-                    parameters.Add($"option_extras[{value.index}]", new Hashtable
+                    parameters.Add($"option_extras[{row.index}]", new Hashtable
                     {
-                        { "name",  value.value.ExtraName},
-                        { "price", value.value.ExtraPrice},
-                        { "qty", value.value.ExtraQty}
+                        { "name",  row.value.ExtraName},
+                        { "price", row.value.ExtraPrice},
+                        { "qty", row.value.ExtraQty}
                     });
                 }
                 #endregion
@@ -660,26 +660,26 @@ namespace ZalreVex.Views.Menu.StoreMenu
                             // Rows with a Tag came from the server, and the Tag holds their id.
                             // They are sent with that id. New rows have no Tag and go out through
                             // _uploadOptions instead.
-                            foreach (var value in flp_OptionList.Controls.OfType<Item_Option>().Select((value, index) => new { index, value }).Where(t => t.value.Tag != null))
+                            foreach (var row in flp_OptionList.Controls.OfType<Item_Option>().Select((value, index) => new { index, value }).Where(t => t.value.Tag != null))
                             {
-                                parameters.Add($"options[{value.index}]", new Hashtable
+                                parameters.Add($"options[{row.index}]", new Hashtable
                                 {
-                                    { "id",  value.value.Tag.ToString()},
-                                    { "name",  value.value.OptionName},
-                                    { "price", value.value.OptionPrice},
-                                    { "qty", value.value.OptionQty},
+                                    { "id",  row.value.Tag.ToString()},
+                                    { "name",  row.value.OptionName},
+                                    { "price", row.value.OptionPrice},
+                                    { "qty", row.value.OptionQty},
                                 });
                             }
 
                             if (_uploadOptions.Count > 0)
                             {
-                                foreach (var value in _uploadOptions.Select((value, index) => new { index, value }))
+                                foreach (var row in _uploadOptions.Select((value, index) => new { index, value }))
                                 {
-                                    parameters.Add($"upload_options[{value.index}]", new Hashtable
+                                    parameters.Add($"upload_options[{row.index}]", new Hashtable
                                     {
-                                        { "name", value.value.OptionName},
-                                        { "price", value.value.OptionPrice},
-                                        { "qty", value.value.OptionQty},
+                                        { "name", row.value.OptionName},
+                                        { "price", row.value.OptionPrice},
+                                        { "qty", row.value.OptionQty},
                                     });
                                 }
                             }
@@ -698,26 +698,26 @@ namespace ZalreVex.Views.Menu.StoreMenu
                             #region Get Extra
                             // Rows with a Tag already exist on the server and are sent with their
                             // id. New rows go out through _uploadExtras.
-                            foreach (var value in flp_ExtraList.Controls.OfType<Item_Extra>().Select((value, index) => new { index, value }).Where(t => t.value.Tag != null))
+                            foreach (var row in flp_ExtraList.Controls.OfType<Item_Extra>().Select((value, index) => new { index, value }).Where(t => t.value.Tag != null))
                             {
-                                parameters.Add($"option_extras[{value.index}]", new Hashtable
+                                parameters.Add($"option_extras[{row.index}]", new Hashtable
                                 {
-                                    { "id",  value.value.Tag.ToString()},
-                                    { "name",  value.value.ExtraName},
-                                    { "price", value.value.ExtraPrice},
-                                    { "qty", value.value.ExtraQty}
+                                    { "id",  row.value.Tag.ToString()},
+                                    { "name",  row.value.ExtraName},
+                                    { "price", row.value.ExtraPrice},
+                                    { "qty", row.value.ExtraQty}
                                 });
                             }
 
                             if (_uploadExtras.Count > 0)
                             {
-                                foreach (var value in _uploadExtras.Select((value, index) => new { index, value }))
+                                foreach (var row in _uploadExtras.Select((value, index) => new { index, value }))
                                 {
-                                    parameters.Add($"upload_extras[{value.index}]", new Hashtable
+                                    parameters.Add($"upload_extras[{row.index}]", new Hashtable
                                     {
-                                        { "name", value.value.ExtraName},
-                                        { "price", value.value.ExtraPrice},
-                                        { "qty", value.value.ExtraQty},
+                                        { "name", row.value.ExtraName},
+                                        { "price", row.value.ExtraPrice},
+                                        { "qty", row.value.ExtraQty},
                                     });
                                 }
                             }
@@ -1025,10 +1025,10 @@ namespace ZalreVex.Views.Menu.StoreMenu
                         return;
                     }
 
-                    foreach (var value in dialog.FileNames.Select((value, index) => new { index, value }))
+                    foreach (var file in dialog.FileNames.Select((value, index) => new { index, value }))
                     {
-                        pbs[value.index].Image = new Bitmap(dialog.FileNames[value.index]);
-                        pbs[value.index].Tag = dialog.FileNames[value.index];
+                        pbs[file.index].Image = new Bitmap(dialog.FileNames[file.index]);
+                        pbs[file.index].Tag = dialog.FileNames[file.index];
 
                         var deleteButton = new PictureBox();
                         deleteButton.Size = new Size(24, 24);
@@ -1036,9 +1036,9 @@ namespace ZalreVex.Views.Menu.StoreMenu
                         deleteButton.BackColor = Color.Transparent;
                         deleteButton.Click += DeleteButton_Click;
 
-                        pbs[value.index].Controls.Add(deleteButton);
+                        pbs[file.index].Controls.Add(deleteButton);
 
-                        _uploadImages.Add(dialog.FileNames[value.index]);
+                        _uploadImages.Add(dialog.FileNames[file.index]);
                     }
                 }
             }
